@@ -1,0 +1,889 @@
+namespace Image_Analysis
+{
+    public partial class Form1 : System.Windows.Forms.Form
+    {
+        /// <summary>
+        /// Splits x_st62626rw into one-character strings, so x[i] holds the character at position
+        /// i. x must have at least as many slots as the string has characters. This must run before
+        /// anything that reads x, which includes yxx, every mode comparison and several labels.
+        /// </summary>
+        private void xxx82362762()
+        {
+            int ir1 = 0;
+            while (ir1 < x_st62626rw.Length)
+            {
+                x[ir1] = x_st62626rw.Substring(ir1, 1);
+                ir1++;
+            }
+            // yxx reads entries of x, so it can only run after the loop above has filled them.
+            yxx();
+        }
+        private void yxx()
+        {
+            double[] arr;
+            double[] arr1 = null;
+            arr = null;
+            // Starts in the same mode that button2 selects through b2__. The drag handlers compare
+            // against this exact concatenation, so the two expressions must stay identical.
+            state = x[38] + x[40] + x[67] + x[48] + "";
+            advice = " " + x[49] + x[57] + x[34] + x[48] + ", " + x[1] + x[66] + x[48] + " *." + x[2] + x[13] + x[22] + " " + x[66] + x[11] + x[9] + x[34] + x[48] + " " + x[49] + x[40] + x[24] + " " + x[10] + x[24] + x[57] + x[29] + x[56] + x[0] + x[48] + x[24] + " " + x[57] + x[38] + x[9] + x[29] + x[48] + "";
+            ADurl_ = x[56] + x[0] + x[0] + x[28] + "://" + x[10] + x[57] + x[40] + x[11] + x[56] + x[48] + x[38] + x[34] + x[9] + x[10] + x[66] + x[40] + x[34] + x[1] + x[0] + x[57] + x[40] + x[39] + x[66] + "." + x[11] + x[40] + x[38] + "/" + x[7] + x[4] + x[52] + "/" + x[2] + x[48] + x[34] + x[54] + x[1] + x[9] + x[39] + x[0] + x[30] + x[13] + x[61] + "/";
+            // Calibration storage is fixed at 10000 slots. BANDS_ indexes it without a bounds
+            // check, so at most 10000 calibration points fit.
+            arr1 = new double[10000];
+            BANDS_Y = arr1;
+            arr = new double[10000];
+            BANDS_MW = arr;
+        }
+        /// <summary>
+        /// Closes the form whenever a debugger is attached. Close does not stop the calling
+        /// handler, so the rest of that handler still runs.
+        /// </summary>
+        private void Crash()
+        {
+            if (System.Diagnostics.Debugger.IsAttached)
+            {
+                Close();
+            }
+        }
+        private void Crash1()
+        {
+            if (System.Diagnostics.Debugger.IsAttached)
+            {
+                Close();
+            }
+        }
+        private void Crash2()
+        {
+            if (System.Diagnostics.Debugger.IsAttached)
+            {
+                Close();
+            }
+        }
+        private void pictureBox1_MouseHover(System.Object sender, System.EventArgs e)
+        {
+        }
+        private void openFileDialog1_FileOk(System.Object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            timer5.Start();
+        }
+        /// <summary>
+        /// The image loads only when the dialog returns OK. Cancelling leaves the current image in
+        /// place.
+        /// </summary>
+        private void FO()
+        {
+            if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            {
+                FO_common(openFileDialog1.FileName);
+            }
+        }
+        private void openToolStripMenuItem1_Click(System.Object sender, System.EventArgs e)
+        {
+            FO();
+        }
+        private void pictureBox1_MouseMove(System.Object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+        }
+        private void Band_Y(int Y_)
+        {
+            System.Drawing.Color c;
+            System.Drawing.Color c1;
+            // Stores log10 of the client Y of the click. For example, Y = 100 stores 2. A Y of 0
+            // gives negative infinity.
+            BANDS_Y[BANDS_] = System.Math.Log(System.Convert.ToDouble(Y_), 10);
+            BANDS_ = BANDS_ + 1;
+            label42.Text = BANDS_.ToString();
+            // The counter turns green once two points exist, the fewest that define a line for
+            // GET_b0_b1.
+            if (BANDS_ > 1)
+            {
+                c = System.Drawing.Color.Green;
+                label42.ForeColor = c;
+            }
+            else
+            {
+                c1 = System.Drawing.Color.Red;
+                label42.ForeColor = c1;
+            }
+        }
+        private void tabPage1_MouseMove(System.Object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+            System.Drawing.Point p1;
+            System.Drawing.Point p;
+            // Dragging only happens while mouse is 1, which lasts from MouseDown until MouseUp.
+            // The current mode string chooses between moving the image, drawing a rectangle and
+            // moving the rectangle.
+            if (mouse == 1 && state == x[38] + x[40] + x[67] + x[48] + "")
+            {
+                immove_new();
+            }
+            else
+                if (mouse == 1 && state == x[24] + x[48] + x[11] + x[0] + "")
+                {
+                    rect_new();
+                }
+                else
+                    if (mouse == 1 && state == x[24] + x[38] + x[40] + x[67] + x[48] + "")
+                    {
+                        rmove_new();
+                    }
+            if (ruler)
+            {
+                System.Drawing.Point p2;
+                p1 = new System.Drawing.Point(0, 0);
+                p2 = System.Windows.Forms.Cursor.Position;
+                p = new System.Drawing.Point(System.Windows.Forms.Cursor.Position.X, p2.Y);
+                p1 = tabPage1.PointToClient(p);
+                System.Drawing.Point _p1;
+                // Keeps the ruler label 10 px to the right of the cursor so it does not sit under
+                // the pointer.
+                _p1 = new System.Drawing.Point(p1.X + 10, p1.Y);
+                label38.Location = _p1;
+                refresh();
+                // A molecular weight can only be read off once at least two calibration pairs
+                // exist.
+                if (BANDS_ > 1)
+                {
+                    label38.Text = GET_MW(p1.Y);
+                }
+            }
+            // While hovering in rectangle mode with CB9 set and no ruler, the view is redrawn on
+            // every move.
+            if (CB9 && mouse == 0 && state == x[24] + x[48] + x[11] + x[0] + "" && ! (ruler))
+            {
+                refresh();
+            }
+        }
+        private void tabPage1_MouseDown(System.Object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+            decimal n;
+            System.Drawing.Point p;
+            System.Drawing.Point p1;
+            p1 = new System.Drawing.Point(0, 0);
+            // The cursor's screen position is converted to tabPage1 client coordinates, so the
+            // result does not depend on which control raised the event.
+            p = new System.Drawing.Point(System.Windows.Forms.Cursor.Position.X, System.Windows.Forms.Cursor.Position.Y);
+            p1 = tabPage1.PointToClient(p);
+            Mouse_Down_X_i = p1.X;
+            Mouse_Down_Y_i = p1.Y;
+            mouse = 1;
+            // Only the mode set by b2__ records the pan origin, and only the mode set by b1__
+            // records the rectangle origin. The rectangle-move mode records neither.
+            if (state == x[38] + x[40] + x[67] + x[48] + "")
+            {
+                x0 = p1.X;
+                y0 = p1.Y;
+            }
+            if (state == x[24] + x[48] + x[11] + x[0] + "")
+            {
+                x10 = p1.X;
+                y10 = p1.Y;
+            }
+            // A right click always clears the accumulated integrals and both result boxes, whether
+            // or not the ruler is active.
+            if (e.Button == System.Windows.Forms.MouseButtons.Right)
+            {
+                LB = 0;
+                integrals = 0;
+                Narr_i = 0;
+                richTextBox1.Text = "";
+                richTextBox4.Text = "";
+                // With the ruler on, each right click adds one calibration pair. The Y is stored
+                // first and the weight second, in the same slot BANDS_ - 1.
+                if (ruler)
+                {
+                    panel3.Visible = true;
+                    Band_Y(p1.Y);
+                    if (BANDS_ > 0)
+                    {
+                        n = numericUpDown4.Value;
+                        // The weight is whatever numericUpDown4 holds at the moment of the click,
+                        // so it has to be set before the click. For example, 1000 stores 3. A
+                        // value of 0 gives negative infinity.
+                        BANDS_MW[BANDS_ - 1] = System.Math.Log(System.Convert.ToDouble(n), 10);
+                    }
+                    if (BANDS_ > 1)
+                    {
+                        // The fit is recomputed after every new pair once two or more exist.
+                        GET_b0_b1();
+                    }
+                    numericUpDown4.Focus();
+                }
+            }
+            else
+            {
+                // Any non-right button turns the ruler off. The middle button reaches here too,
+                // before Q_new runs.
+                ruler = false;
+                panel3.Visible = false;
+                label38.Visible = false;
+                refresh();
+            }
+            if (e.Button == System.Windows.Forms.MouseButtons.Middle)
+            {
+                Q_new();
+            }
+        }
+        private void tabPage1_MouseLeave(System.Object sender, System.EventArgs e)
+        {
+        }
+        private void tabPage1_MouseUp(System.Object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+            Crash2();
+            // Commits the positions reached during the drag. Later steps read only these *last
+            // copies: the background calculation, rotation and the image origin used by LOD.
+            X0last = X0;
+            Y0last = Y0;
+            RX0last = RX0;
+            RY0last = RY0;
+            RX1last = RX1;
+            RY1last = RY1;
+            mouse = 0;
+        }
+        private void tabPage1_Move(System.Object sender, System.EventArgs e)
+        {
+        }
+        private void tabPage1_MouseCaptureChanged(System.Object sender, System.EventArgs e)
+        {
+        }
+        private void tabPage1_MouseHover(System.Object sender, System.EventArgs e)
+        {
+        }
+        private void tabPage1_DragEnter(System.Object sender, System.Windows.Forms.DragEventArgs e)
+        {
+            bool f;
+            f = true;
+            if (e.Data.GetDataPresent(System.Windows.Forms.DataFormats.FileDrop, false) == f)
+            {
+                e.Effect = System.Windows.Forms.DragDropEffects.All;
+            }
+        }
+        private void tabPage1_Click(System.Object sender, System.EventArgs e)
+        {
+        }
+        private void tabPage1_MouseClick(System.Object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+        }
+        /// <summary>
+        /// Restarts the fade from 0. timer2_Tick adds 20 per tick and stops when the value passes
+        /// 200, which takes 11 ticks, about 330 ms at 30 ms each.
+        /// </summary>
+        private void tmr()
+        {
+            timer2.Stop();
+            fade = 0;
+            timer2.Interval = 30;
+            timer2.Start();
+        }
+        /// <summary>
+        /// Marks button2 red, sets the pan cursor and sets the mode string that MouseDown and
+        /// MouseMove compare against.
+        /// </summary>
+        private void b2__()
+        {
+            System.Drawing.Color c;
+            System.Drawing.Color c1;
+            System.Drawing.Color c2;
+            c = System.Drawing.Color.Red;
+            button2.ForeColor = c;
+            c1 = System.Drawing.Color.Black;
+            button1.ForeColor = c1;
+            c2 = System.Drawing.Color.Black;
+            button3.ForeColor = c2;
+            tabPage1.Cursor = System.Windows.Forms.Cursors.NoMove2D;
+            state = x[38] + x[40] + x[67] + x[48] + "";
+        }
+        private void button2_Click(System.Object sender, System.EventArgs e)
+        {
+            b2__();
+        }
+        /// <summary>
+        /// Same pattern as b2__, but for rectangle mode.
+        /// </summary>
+        private void b1__()
+        {
+            System.Drawing.Color c;
+            System.Drawing.Color c1;
+            System.Drawing.Color c2;
+            c = System.Drawing.Color.Red;
+            button1.ForeColor = c;
+            c1 = System.Drawing.Color.Black;
+            button2.ForeColor = c1;
+            c2 = System.Drawing.Color.Black;
+            button3.ForeColor = c2;
+            tabPage1.Cursor = System.Windows.Forms.Cursors.Arrow;
+            state = x[24] + x[48] + x[11] + x[0] + "";
+        }
+        private void button1_Click(System.Object sender, System.EventArgs e)
+        {
+            b1__();
+        }
+        private void trackBar1_Scroll(System.Object sender, System.EventArgs e)
+        {
+            trr = System.Convert.ToDouble(trackBar1.Value);
+            zoom_new();
+        }
+        private void button2_MouseDown(System.Object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+        }
+        private void button1_MouseDown(System.Object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+        }
+        /// <summary>
+        /// Same pattern as b2__, but for rectangle-move mode.
+        /// </summary>
+        private void b3__()
+        {
+            System.Drawing.Color c;
+            System.Drawing.Color c1;
+            System.Drawing.Color c2;
+            c = System.Drawing.Color.Red;
+            button3.ForeColor = c;
+            c1 = System.Drawing.Color.Black;
+            button2.ForeColor = c1;
+            c2 = System.Drawing.Color.Black;
+            button1.ForeColor = c2;
+            tabPage1.Cursor = System.Windows.Forms.Cursors.SizeAll;
+            state = x[24] + x[38] + x[40] + x[67] + x[48] + "";
+        }
+        private void button3_Click(System.Object sender, System.EventArgs e)
+        {
+            b3__();
+        }
+        private void button4_Click(System.Object sender, System.EventArgs e)
+        {
+            panel3.Visible = false;
+            Q_new();
+            refresh();
+        }
+        private void button4_KeyDown(System.Object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+        }
+        private void button4_KeyUp(System.Object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+        }
+        private void trackBar2_Scroll(System.Object sender, System.EventArgs e)
+        {
+        }
+        /// <summary>
+        /// Negates rather than assigns, so sgn follows the number of toggles, not the Checked value
+        /// directly.
+        /// </summary>
+        private void checkBox1_CheckedChanged(System.Object sender, System.EventArgs e)
+        {
+            sgn = -sgn;
+        }
+        private void trackBar1_MouseUp(System.Object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+        }
+        private void trackBar1_ValueChanged(System.Object sender, System.EventArgs e)
+        {
+            // Every change snaps the slider back to 50, which makes trackBar1 act as a
+            // self-centring control.
+            trackBar1.Value = 50;
+        }
+        private void Form1_ResizeEnd(System.Object sender, System.EventArgs e)
+        {
+        }
+        private void tabControl1_TabIndexChanged(System.Object sender, System.EventArgs e)
+        {
+        }
+        private void tabControl1_Selected(System.Object sender, System.Windows.Forms.TabControlEventArgs e)
+        {
+        }
+        private void tabControl1_VisibleChanged(System.Object sender, System.EventArgs e)
+        {
+        }
+        private void tabControl1_SelectedIndexChanged(System.Object sender, System.EventArgs e)
+        {
+            refresh();
+        }
+        private void Form1_MaximumSizeChanged(System.Object sender, System.EventArgs e)
+        {
+        }
+        private void Form1_MouseUp(System.Object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+        }
+        private void tabPage1_SizeChanged(System.Object sender, System.EventArgs e)
+        {
+        }
+        /// <summary>
+        /// One-shot timer: it sets the flag and stops itself.
+        /// </summary>
+        private void timer1_Tick(System.Object sender, System.EventArgs e)
+        {
+            refresh_b = true;
+            timer1.Stop();
+        }
+        private void exitToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
+        {
+            Close();
+        }
+        /// <summary>
+        /// checkBox2 and checkBox3 behave as a pair. Unchecking one checks the other, so one of
+        /// them is always checked. Setting Checked here raises the other box's handler.
+        /// </summary>
+        private void checkBox3_CheckedChanged(System.Object sender, System.EventArgs e)
+        {
+            bool f;
+            f = true;
+            if (checkBox3.Checked == f)
+            {
+                checkBox2.Checked = false;
+                richTextBox3.BackColor = System.Drawing.Color.FromKnownColor(System.Drawing.KnownColor.Window);
+                richTextBox2.BackColor = System.Drawing.Color.FromArgb(210, 230, 240);
+            }
+            else
+            {
+                checkBox2.Checked = true;
+            }
+        }
+        private void checkBox2_CheckedChanged(System.Object sender, System.EventArgs e)
+        {
+            bool f;
+            f = true;
+            if (checkBox2.Checked == f)
+            {
+                checkBox3.Checked = false;
+                richTextBox3.BackColor = System.Drawing.Color.FromArgb(210, 230, 240);
+                richTextBox2.BackColor = System.Drawing.Color.FromKnownColor(System.Drawing.KnownColor.Window);
+                // Background per pixel is the sum typed into richTextBox2 divided by the area of
+                // the last rectangle. For example, 5000 over a 50 × 20 rectangle gives 5. The
+                // division is floating point, so a zero-area rectangle gives infinity or NaN
+                // instead of an exception. Non-numeric text throws FormatException.
+                BG = System.Convert.ToDouble(richTextBox2.Text) / ((RX1last - RX0last)* (RY1last - RY0last));
+            }
+            else
+            {
+                checkBox3.Checked = true;
+                richTextBox3.BackColor = System.Drawing.Color.FromKnownColor(System.Drawing.KnownColor.Window);
+                richTextBox2.BackColor = System.Drawing.Color.FromArgb(210, 230, 240);
+            }
+        }
+        /// <summary>
+        /// Clears the accumulated integrals, the same reset that a right click on the image
+        /// performs.
+        /// </summary>
+        private void button6_Click(System.Object sender, System.EventArgs e)
+        {
+            LB = 0;
+            integrals = 0;
+            Narr_i = 0;
+            richTextBox1.Text = "";
+            richTextBox4.Text = "";
+        }
+        private void label2_Click(System.Object sender, System.EventArgs e)
+        {
+        }
+        private void aboutToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
+        {
+        }
+        private void fileToolStripMenuItem1_Click(System.Object sender, System.EventArgs e)
+        {
+            FO();
+        }
+        private void toolStripMenuItem1_Click(System.Object sender, System.EventArgs e)
+        {
+            Close();
+        }
+        private void tabPage1_DragDrop(System.Object sender, System.Windows.Forms.DragEventArgs e)
+        {
+            string[] s = null;
+            s = e.Data.GetData(System.Windows.Forms.DataFormats.FileDrop) as string[];
+            // Only the first dropped file is opened. DragEnter accepts file drops only.
+            FO_common(s[0]);
+        }
+        private void groupBox2_Enter(System.Object sender, System.EventArgs e)
+        {
+        }
+        private void tabPage1_Enter(System.Object sender, System.EventArgs e)
+        {
+        }
+        private void Form1_Activated(System.Object sender, System.EventArgs e)
+        {
+        }
+        private void checkBox4_CheckedChanged(System.Object sender, System.EventArgs e)
+        {
+        }
+        private void checkBox5_CheckedChanged(System.Object sender, System.EventArgs e)
+        {
+        }
+        private void Form1_DoubleClick(System.Object sender, System.EventArgs e)
+        {
+            Q_new();
+        }
+        private void tabPage1_DoubleClick(System.Object sender, System.EventArgs e)
+        {
+            Q_new();
+        }
+        private void tabPage1_Click_1(System.Object sender, System.EventArgs e)
+        {
+        }
+        /// <summary>
+        /// label7 shows 100 minus both inputs. For example, 30 and 20 give 50, and the result goes
+        /// negative if the two sum to more than 100. numericUpDown2_ValueChanged repeats this
+        /// calculation.
+        /// </summary>
+        private void numericUpDown1_ValueChanged(System.Object sender, System.EventArgs e)
+        {
+            decimal n;
+            decimal m;
+            decimal lm;
+            int num_k;
+            num_k = 100;
+            lm = numericUpDown2.Value;
+            m = numericUpDown1.Value;
+            n = num_k - m - lm;
+            label7.Text = System.Convert.ToString(n);
+        }
+        private void numericUpDown2_ValueChanged(System.Object sender, System.EventArgs e)
+        {
+            decimal n;
+            decimal m;
+            decimal lm;
+            int num_k;
+            num_k = 100;
+            lm = numericUpDown2.Value;
+            m = numericUpDown1.Value;
+            n = num_k - m - lm;
+            label7.Text = System.Convert.ToString(n);
+        }
+        /// <summary>
+        /// checkBox4 and checkBox5 are mutually exclusive. If both end up cleared, checkBox4 is
+        /// forced back on. CB4_b mirrors checkBox4.
+        /// </summary>
+        private void checkBox4_CheckedChanged_1(System.Object sender, System.EventArgs e)
+        {
+            bool f;
+            f = true;
+            if (checkBox4.Checked == f)
+            {
+                checkBox5.Checked = false;
+                label18.Text = x[34] + x[57] + x[39] + x[48] + x[9] + x[24] + " " + x[28] + x[57] + "x" + x[48] + x[34] + x[66] + "";
+            }
+            if (!checkBox4.Checked && !checkBox5.Checked)
+            {
+                checkBox4.Checked = true;
+                label18.Text = "*." + x[2] + x[13] + x[22] + " " + x[28] + x[57] + "x" + x[48] + x[34] + x[66] + "";
+            }
+            if (checkBox4.Checked == f)
+            {
+                CB4_b = true;
+            }
+            else
+            {
+                CB4_b = false;
+            }
+        }
+        private void checkBox5_CheckedChanged_1(System.Object sender, System.EventArgs e)
+        {
+            bool f;
+            f = true;
+            if (checkBox5.Checked == f)
+            {
+                checkBox4.Checked = false;
+                label18.Text = "*." + x[2] + x[13] + x[22] + " " + x[28] + x[57] + "x" + x[48] + x[34] + x[66] + "";
+            }
+            if (!checkBox4.Checked && !checkBox5.Checked)
+            {
+                checkBox4.Checked = true;
+                label18.Text = x[34] + x[57] + x[39] + x[48] + x[9] + x[24] + " " + x[28] + x[57] + "x" + x[48] + x[34] + x[66] + "";
+            }
+        }
+        private void httpnetcppcomToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
+        {
+            System.Diagnostics.Process.Start(x[56] + x[0] + x[0] + x[28] + "://" + x[39] + x[48] + x[0] + x[11] + x[28] + x[28] + "." + x[11] + x[
+                40] + x[38
+                ] + "/" + x[2] + x[48] + x[34] + x[54] + x[1] + x[9] + x[
+                39] + x[0] + x[30] + x[48]+ x[0] + "." + x[56] + x[0] + x[38] + "");
+        }
+        private void clickToCheckTheMostToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
+        {
+            System.Diagnostics.Process.Start(x[56] + x[0] + x[0] + x[28] + "://" + x[39] + x[48] + x[0] + x[11] + x[28] + x[28] + "." + x[11] + x[
+               40] + x[38
+                ] + "/" + x[2] + x[48] + x[34] + x[54] + x[1] + x[9] + x[
+                39] + x[0] + x[30] + x[48] + x[0] + "." + x[56] + x[0] + x[38] + "");
+        }
+        /// <summary>
+        /// Returns s unchanged when it is shorter than i. Otherwise it returns "..." plus the last
+        /// i characters, so a string of exactly i characters still gets the prefix. For example, a
+        /// 60-character path with i = 50 yields "..." plus the final 50 characters.
+        /// </summary>
+        private static string Labeler(string s, int i)
+        {
+            string s1;
+            string Labeler;
+            if (s.Length < i)
+            {
+                s1 = s;
+            }
+            else
+            {
+                s1 = "..." + s.Substring(s.Length - i, i);
+            }
+            Labeler = s1;
+            return Labeler;
+        }
+        /// <summary>
+        /// Loads the file named by LO, shows it at natural size and records its size in Wlast and
+        /// Hlast. A missing file makes the FileStream constructor throw.
+        /// </summary>
+        private void LOD()
+        {
+            System.IO.FileStream f;
+            System.Drawing.Image Im;
+            f = null;
+            Im = null;
+            System.IDisposable disp;
+            System.Drawing.BufferedGraphicsContext s_Cont;
+            System.Drawing.BufferedGraphics _GS;
+            disp = null;
+            s_Cont = null;
+            _GS = null;
+            
+            f = new System.IO.FileStream(LO, System.IO.FileMode.Open);
+            cpath = LO;
+            this.Text = x[2] + x[48] + x[34] + x[54] + x[1] + x[9] + x[39] + x[0] + "." + x[30] + x[13] + x[61] + "   " + (x[8] + x[57] + x[40] + x[11] + x[56] + x[48] + x[38] + x[22] + x[9] + x[10] + x[52] + x[40] + x[34] + x[1] + x[0] + x[57] + x[40] + x[39] + x[66] + "." + x[11] + x[40] + x[38] + "") + "     " + Labeler(cpath, 50);
+            Im = new System.Drawing.Bitmap(f);
+            f.Close();
+            // Both fields reference the same Bitmap object, so drawing into one changes the other.
+            GPic = Im;
+            GPicb = Im;
+            Wlast = GPic.Width;
+            Hlast = GPic.Height;
+            // Centres the image only along an axis where the tab page is larger than the image.
+            // For example, a width of 800 and an image of 600 give X0 = 100. Otherwise the
+            // previous X0 or Y0 is kept.
+            if (tabPage1.Size.Width > GPic.Width)
+            {
+                X0 = (tabPage1.Size.Width - GPic.Width) / 2;
+                X0last = X0;
+            }
+            if (tabPage1.Size.Height > GPic.Height)
+            {
+                Y0 = (tabPage1.Size.Height - GPic.Height) / 2;
+                Y0last = Y0;
+            }
+            s_Cont = System.Drawing.BufferedGraphicsManager.Current;
+            _GS = s_Cont.Allocate(tabPage1.CreateGraphics(), tabPage1.DisplayRectangle);
+            _GS.Graphics.FillRectangle(System.Drawing.Brushes.Beige, 0, 0, tabPage1.Size.Width, tabPage1.Size.Height);
+            _GS.Graphics.DrawImage(GPic, X0, Y0, Wlast, Hlast);
+            _GS.Render(tabPage1.CreateGraphics());
+            // The buffer is disposed after one render. Later redraws allocate their own buffer.
+            disp = _GS;
+            if (disp != null)
+            {
+                disp.Dispose();
+            }
+            System.GC.Collect();
+        }
+        private void timer2_Tick(System.Object sender, System.EventArgs e)
+        {
+            fade = fade + 20;
+            if (fade > 200)
+            {
+                fade = 0;
+                timer2.Stop();
+            }
+        }
+        private void tabPage1_Scroll(System.Object sender, System.Windows.Forms.ScrollEventArgs e)
+        {
+            System.Windows.Forms.MessageBox.Show(x[66] + x[11] + x[24] + x[40] + x[34] + x[34] + "");
+        }
+        private void button8_Click(System.Object sender, System.EventArgs e)
+        {
+        }
+        private void trackBar2_Scroll_1(System.Object sender, System.EventArgs e)
+        {
+            brt = System.Convert.ToDouble(trackBar2.Value);
+        }
+        private void trackBar2_MouseUp(System.Object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+        }
+        private void richTextBox5_Enter(System.Object sender, System.EventArgs e)
+        {
+        }
+        private void pictureBox2_Click(System.Object sender, System.EventArgs e)
+        {
+            trackBar2.Value = 0;
+        }
+        private void pictureBox3_Click(System.Object sender, System.EventArgs e)
+        {
+            trackBar3.Value = 100;
+            trackBar4.Value = 15;
+        }
+        private void label2_Click_1(System.Object sender, System.EventArgs e)
+        {
+            trackBar3.Value = 100;
+            trackBar4.Value = 15;
+        }
+        private void label1_Click(System.Object sender, System.EventArgs e)
+        {
+            trackBar3.Value = 100;
+            trackBar4.Value = 15;
+        }
+        private void saveToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
+        {
+        }
+        private void button7_Click(System.Object sender, System.EventArgs e)
+        {
+        }
+        private void label31_Click(System.Object sender, System.EventArgs e)
+        {
+        }
+        private void label31_Click_1(System.Object sender, System.EventArgs e)
+        {
+        }
+        private void button13_Click(System.Object sender, System.EventArgs e)
+        {
+        }
+        private void label4_Click(System.Object sender, System.EventArgs e)
+        {
+        }
+        /// <summary>
+        /// Clicking here restarts calibration. The arrays are not cleared; new points overwrite
+        /// them from slot 0.
+        /// </summary>
+        private void pictureBox1_Click(System.Object sender, System.EventArgs e)
+        {
+            size_reftresh();
+            refresh();
+            if (BANDS_ > 0)
+            {
+                BANDS_ = 0;
+                label42.Text = "0";
+                label42.ForeColor = System.Drawing.Color.Red;
+                label38.Text = x[23] + x[1] + x[34] + x[48] + x[24] + ": " + x[24] + x[57] + x[29] + x[56] + x[0] + " " + x[11] + x[34] + x[57] + x[11] + x[37] + " " + x[9] + " " + x[38] + x[9] + x[24] + x[37] + x[48] + x[24] + " " + x[10] + x[9] + x[39] + x[3] + "";
+            }
+        }
+        private void button14_Click(System.Object sender, System.EventArgs e)
+        {
+        }
+        private void rotate90ToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
+        {
+            ROT();
+        }
+        private void flipToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
+        {
+            FLP();
+        }
+        /// <summary>
+        /// Rotates GPic by the angle in toolStripTextBox1, in degrees as GDI+ expects. Non-numeric
+        /// text throws FormatException. The result keeps the Wlast × Hlast size, so parts rotated
+        /// outside that area are lost and uncovered areas show the beige fill.
+        /// </summary>
+        private void rIMG()
+        {
+            System.Drawing.BufferedGraphicsContext GC;
+            System.Drawing.BufferedGraphics BG0;
+            System.Drawing.Point p;
+            System.Drawing.Drawing2D.Matrix mx;
+            System.Drawing.Bitmap im;
+            System.Drawing.PointF po;
+            System.Drawing.Graphics bm;
+            GC = null;
+            BG0 = null;
+            mx = new System.Drawing.Drawing2D.Matrix();
+            mx.Translate(-X0last, -Y0last);
+            p = new System.Drawing.Point((int)(X0last + 0.5 * Wlast), (int)(Y0last + 0.5 * Hlast));
+            po = p;
+            mx.RotateAt(System.Convert.ToSingle(toolStripTextBox1.Text), po, System.Drawing.Drawing2D.MatrixOrder.Append);
+            im = new System.Drawing.Bitmap(Wlast, Hlast);
+            bm = System.Drawing.Graphics.FromImage(im);
+            GC = System.Drawing.BufferedGraphicsManager.Current;
+            BG0 = GC.Allocate(tabPage1.CreateGraphics(), tabPage1.DisplayRectangle);
+            BG0.Graphics.FillRectangle(System.Drawing.Brushes.Beige, 0, 0, tabPage1.Width, tabPage1.Height);
+            BG0.Graphics.Transform = mx;
+            BG0.Graphics.DrawImage(GPic, X0last, Y0last, Wlast, Hlast);
+            BG0.Render(bm);
+            GPic = im;
+        }
+        private void button14_Click_1(System.Object sender, System.EventArgs e)
+        {
+        }
+        private void toolStripTextBox1_Click(System.Object sender, System.EventArgs e)
+        {
+        }
+        private void checkBox6_CheckedChanged(System.Object sender, System.EventArgs e)
+        {
+            bool f;
+            f = true;
+            if (checkBox6.Checked == f)
+            {
+                label34.Text = x[52] + x[11] + x[24] + x[48] + x[48] + x[39] + "";
+            }
+            else 
+            {
+                label34.Text = x[7] + x[10] + x[66] + x[40] + x[34] + x[1] + x[0] + x[48] + "";
+            }
+        }
+        private void label34_Click(System.Object sender, System.EventArgs e)
+        {
+            if (! (checkBox6.Checked))
+            {
+                checkBox6.Checked = true;
+                label34.Text = x[52] + x[11] + x[24] + x[48] + x[48] + x[39] + "";
+            }
+            else
+            {
+                label34.Text = x[7] + x[10] + x[66] + x[40] + x[34] + x[1] + x[0] + x[48] + "";
+                checkBox6.Checked = false;
+            }
+        }
+        private void label18_Click(System.Object sender, System.EventArgs e)
+        {
+        }
+        private void saveFileDialog2_FileOk(System.Object sender, System.ComponentModel.CancelEventArgs e)
+        {
+        }
+        private void button14_Click_2(System.Object sender, System.EventArgs e)
+        {
+        }
+        private void expcheckToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
+        {
+            Super();
+        }
+        private void tabPage3_Click(System.Object sender, System.EventArgs e)
+        {
+        }
+        private void button14_Click_3(System.Object sender, System.EventArgs e)
+        {
+        }
+        /// <summary>
+        /// Only the sign of Delta is used. A Delta of 0 leaves wheel at its previous value.
+        /// </summary>
+        private void tabPage1_MouseWheel(System.Object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+            if (e.Delta > 0)
+            {
+                wheel = 1;
+            }
+            else 
+            {
+                if (e.Delta < 0)
+                {
+                    wheel = -1;
+                }
+            }
+            zoom_wheel();
+        }
+        /// <summary>
+        /// Wheel messages go to the focused control, so focusing on enter lets tabPage1 receive
+        /// them.
+        /// </summary>
+        private void tabPage1_MouseEnter(System.Object sender, System.EventArgs e)
+        {
+            tabPage1.Focus();
+        }
+        private void Form1_DragDrop(System.Object sender, System.Windows.Forms.DragEventArgs e)
+        {
+            string[] s = null;
+            s = e.Data.GetData(System.Windows.Forms.DataFormats.FileDrop) as string[];
+            FO_common(s[0]);
+        }
+        private void Form1_FormClosing(System.Object sender, System.Windows.Forms.FormClosingEventArgs e)
+        {
+        }
+    }
+}
