@@ -134,7 +134,7 @@ namespace Image_Analysis
                 // Pixel data is taken as the last w*h*2 bytes of the file, two bytes per pixel.
                 // For 1000 x 800 that is the final 1,600,000 bytes.
                 int int_i2 = cache2.Length - (int)(sz / 2);
-                for (int int_1 = 0; (int_1 < sz - 4); int_1 = int_1 + 4)
+                for (int int_1 = 0; (int_1 < sz); int_1 = int_1 + 4)
                 {
                     // 0.0625 is 1/16, so these lines split each byte into its high and low nibble.
                     // Recombining gives first byte * 256 + second byte. Bytes 0x12 0x34 give
@@ -240,7 +240,7 @@ namespace Image_Analysis
                 }
 
 
-                for (int int_1 = 0; (int_1 < sz - 4); int_1 = int_1 + 4)
+                for (int int_1 = 0; (int_1 < sz); int_1 = int_1 + 4)
                 {
                     // Here the second byte of each pair is the high byte, so bytes 0x34 0x12 give
                     // 4660.
@@ -298,7 +298,7 @@ namespace Image_Analysis
                 }
 
                 double cache2 = NUD3;
-                for (int int_1 = 0; (int_1 < sz - 4); int_1 = int_1 + 4)
+                for (int int_1 = 0; (int_1 < sz); int_1 = int_1 + 4)
                 {
                     // Linear scale. With MAXval 4000, NUD3 2 and value 1000: 1000 * 2 * 255 / 4000
                     // = 127.5, Math.Round gives 128, and the grey is 127.
@@ -318,7 +318,7 @@ namespace Image_Analysis
             {
                 this.checkBox5.Checked = true;
                 double cache2 = NUD3;
-                for (int int_1 = 0; (int_1 < sz - 4); int_1 = int_1 + 4)
+                for (int int_1 = 0; (int_1 < sz); int_1 = int_1 + 4)
                 {
 
                     // Squared scale. With MAXval 4000, NUD3 1 and value 2000: 0.25 * 255 = 63.75,
@@ -337,6 +337,21 @@ namespace Image_Analysis
             }
         }
 
+
+        /// <summary>
+        /// Makes GPic (and GPicb) a GEL_w x GEL_h picture of GEL_bits, four bytes a pixel (blue,
+        /// green, red, unused), and redraws it at its current position and size.
+        /// </summary>
+        private void REDRAW()
+        {
+            Bitmap bmp = new Bitmap(GEL_w, GEL_h, PixelFormat.Format32bppRgb);
+            BitmapData data = bmp.LockBits(new Rectangle(0, 0, GEL_w, GEL_h), ImageLockMode.WriteOnly, PixelFormat.Format32bppRgb);
+            System.Runtime.InteropServices.Marshal.Copy(GEL_bits, 0, data.Scan0, (int)sz);
+            bmp.UnlockBits(data);
+            GPic = bmp;
+            GPicb = bmp;
+            refresh();
+        }
 
         private void button14_Click_4(System.Object sender, System.EventArgs e)
         {
@@ -651,6 +666,14 @@ namespace Image_Analysis
         private void printToolStripMenuItem_MouseDown(System.Object sender, System.Windows.Forms.MouseEventArgs e)
         {
             prnarea();
+        }
+
+        /// <summary>
+        /// Shows the print preview of printDocument1, from which the page is printed.
+        /// </summary>
+        private void prnarea()
+        {
+            printPreviewDialog1.ShowDialog();
         }
 
         private void printToolStripMenuItem_Click(System.Object sender, System.EventArgs e)

@@ -10,8 +10,47 @@ using System.Diagnostics;
 namespace Image_Analysis {
     public partial class Form1 : Form {
 
+        /// <summary>
+        /// Placeholder, not the program's own table: 72 distinct characters that spell nothing,
+        /// so that every x[i] read has a character and the three mode strings differ.
+        /// </summary>
+        private string x_st62626rw = "0123456789ABCD-_~!*()+EFG,;HIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz";
+        private string[] x = new string[72];
+        private string state, advice, ADurl_, TSP, LO, cpath;
+        private Image GPic, GPicb;
+        private double[] BANDS_Y, BANDS_MW;
+        private int BANDS_;
+        private static double b0_, b1_;
+        private double sz, MAXval, trr, brt, BG;
+        /// <summary>numericUpDown3's start value; at 0 the first 16-bit picture would be all white.</summary>
+        private double NUD3 = 1;
+        private byte[] GEL_bits;
+        private double[] MASTER_ARRAY;
+        private int GEL_w, GEL_h;
+        private bool tiff16 = true, NUD3_b = true, CB4_b = true, refresh_b = true;
+        private bool JustOpened, nUD, FlipRotateBool, ruler, CB4_b_prev, CB9, forbid4, lock__;
+        /// <summary>checkBox1 negates it, so it starts at 1.</summary>
+        private int sgn = 1;
+        private int flips, rotates, mouse, button__, wheel, adcounter_, t4, fade, LB, Narr_i;
+        private double integrals;
+        /// <summary>The results since the last clear, indexed by Narr_i.</summary>
+        private double[] Narr = new double[10000];
+        private int X0, Y0, X0last, Y0last, Wlast, Hlast, RX0, RY0, RX1, RY1, RX0last, RY0last, RX1last,
+            RY1last, x0, y0, x10, y10, Mouse_Down_X_i, Mouse_Down_Y_i;
+
         public Form1() {
             InitializeComponent();
+        }
+        private void Form1_Load(object sender, EventArgs e) {
+            xxx82362762();
+        }
+        /// <summary>
+        /// Disposes the components container, the part a designer file's Dispose usually holds.
+        /// </summary>
+        private void htj() {
+            if (components != null) {
+                components.Dispose();
+            }
         }
         private void button18_Click_2(object sender, EventArgs e) {
             MessageBox.Show("" + x[61] + x[56] + x[57] + x[66] + " " + x[24] + x[48] + x[9] + x[34] + x[0] + x[57] + x[38] + x[48] +
@@ -126,6 +165,18 @@ namespace Image_Analysis {
                 adcounter_ = adcounter_ + 1;
             }
         }
+        /// <summary>
+        /// True when the page that ADS is about to open answers; false when it is missing or
+        /// cannot be reached.
+        /// </summary>
+        private bool ADS_CHECK(string root_) {
+            try {
+                System.Net.WebRequest.Create(root_ + x[9] + x[3] + Convert.ToString(adcounter_) + "." + x[56] + x[0] + x[38] + x[34] + "").GetResponse().Close();
+                return true;
+            } catch (System.Net.WebException) {
+                return false;
+            }
+        }
         private void timer6_Tick(object sender, EventArgs e) {
             backgroundWorker1.RunWorkerAsync();
             // The timer stays stopped until RunWorkerCompleted restarts it. This way a new run
@@ -165,18 +216,7 @@ namespace Image_Analysis {
         private void label49_Click(object sender, EventArgs e) {
         }
 
-        private void button15_Click(object sender, EventArgs e) {
-        }
-
-        private void button14_Click(object sender, EventArgs e) {
-        }
-
         private void label47_Click(object sender, EventArgs e) {
-        }
-
-        private void button13_Click(object sender, EventArgs e) {
-        }
-        private void button6_Click(object sender, EventArgs e) {
         }
 
         private void label12_Click(object sender, EventArgs e) {
@@ -191,11 +231,6 @@ namespace Image_Analysis {
 
         private void numericUpDown3_KeyUp(object sender, KeyEventArgs e) {
 
-        }
-
-        private void checkBox6_CheckedChanged(object sender, EventArgs e) {
-
-            refresh();
         }
 
         private void webBrowser1_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e) {

@@ -82,6 +82,47 @@ namespace Image_Analysis
         {
             FO();
         }
+        /// <summary>
+        /// Opens file, from the dialog or a drop. A file that begins with a TIFF byte-order mark
+        /// (II or MM) is read by GEL as a 16-bit greyscale picture and shown at natural size; any
+        /// other goes to LOD. A damaged TIFF leaves the current picture and shows GEL's message.
+        /// </summary>
+        private void FO_common(string file)
+        {
+            byte[] b;
+            System.IO.FileStream f;
+            b = new byte[2];
+            f = new System.IO.FileStream(file, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+            f.Read(b, 0, 2);
+            f.Close();
+            LO = file;
+            if ((b[0] == 73 && b[1] == 73) || (b[0] == 77 && b[1] == 77))
+            {
+                try
+                {
+                    JustOpened = true;
+                    GEL(file);
+                }
+                catch (System.IO.InvalidDataException ex)
+                {
+                    System.Windows.Forms.MessageBox.Show(ex.Message);
+                    return;
+                }
+                nUD = true;
+                numericUpDown3.Enabled = true;
+                REDRAW();
+                size_reftresh();
+                refresh();
+            }
+            else
+            {
+                nUD = false;
+                numericUpDown3.Enabled = false;
+                LOD();
+            }
+            flips = 0;
+            rotates = 0;
+        }
         private void pictureBox1_MouseMove(System.Object sender, System.Windows.Forms.MouseEventArgs e)
         {
         }
@@ -154,6 +195,43 @@ namespace Image_Analysis
             {
                 refresh();
             }
+        }
+        /// <summary>
+        /// Moves the picture by the drag since x0, y0, from where the last drag left it.
+        /// </summary>
+        private void immove_new()
+        {
+            System.Drawing.Point p1;
+            p1 = tabPage1.PointToClient(System.Windows.Forms.Cursor.Position);
+            X0 = X0last + p1.X - x0;
+            Y0 = Y0last + p1.Y - y0;
+            refresh();
+        }
+        /// <summary>
+        /// Draws the rectangle from x10, y10, where the button went down, to the cursor.
+        /// </summary>
+        private void rect_new()
+        {
+            System.Drawing.Point p1;
+            p1 = tabPage1.PointToClient(System.Windows.Forms.Cursor.Position);
+            RX0 = x10;
+            RY0 = y10;
+            RX1 = p1.X;
+            RY1 = p1.Y;
+            refresh();
+        }
+        /// <summary>
+        /// Moves the last rectangle by the drag since Mouse_Down_X_i, Mouse_Down_Y_i.
+        /// </summary>
+        private void rmove_new()
+        {
+            System.Drawing.Point p1;
+            p1 = tabPage1.PointToClient(System.Windows.Forms.Cursor.Position);
+            RX0 = RX0last + p1.X - Mouse_Down_X_i;
+            RX1 = RX1last + p1.X - Mouse_Down_X_i;
+            RY0 = RY0last + p1.Y - Mouse_Down_Y_i;
+            RY1 = RY1last + p1.Y - Mouse_Down_Y_i;
+            refresh();
         }
         private void tabPage1_MouseDown(System.Object sender, System.Windows.Forms.MouseEventArgs e)
         {
@@ -324,6 +402,32 @@ namespace Image_Analysis
             trr = System.Convert.ToDouble(trackBar1.Value);
             zoom_new();
         }
+        /// <summary>
+        /// Scales the picture by trr / 50 about its centre (50 leaves it as it is), commits its
+        /// place and redraws.
+        /// </summary>
+        private void zoom_new()
+        {
+            int cx;
+            int cy;
+            cx = X0last + Wlast / 2;
+            cy = Y0last + Hlast / 2;
+            Wlast = System.Convert.ToInt32(Wlast * trr / 50);
+            Hlast = System.Convert.ToInt32(Hlast * trr / 50);
+            X0 = cx - Wlast / 2;
+            Y0 = cy - Hlast / 2;
+            X0last = X0;
+            Y0last = Y0;
+            refresh();
+        }
+        /// <summary>
+        /// One notch of the wheel zooms as far as trackBar1 at 60 (wheel 1) or 40 (wheel -1).
+        /// </summary>
+        private void zoom_wheel()
+        {
+            trr = 50 + 10 * wheel;
+            zoom_new();
+        }
         private void button2_MouseDown(System.Object sender, System.Windows.Forms.MouseEventArgs e)
         {
         }
@@ -356,6 +460,61 @@ namespace Image_Analysis
             panel3.Visible = false;
             Q_new();
             refresh();
+        }
+        /// <summary>
+        /// Sums the points of the last rectangle that lie over the picture, each as the pixel shown
+        /// there less BG: its darkness, 255 minus its grey level, or with CB4_b cleared on a 16-bit
+        /// picture its raw value. The signed sum goes on a new line of richTextBox1, and
+        /// richTextBox4 lists each result since the last clear as a percentage of their total.
+        /// </summary>
+        private void Q_new()
+        {
+            System.Drawing.Bitmap bm;
+            System.Drawing.Color c;
+            double s;
+            int col;
+            int row;
+            if (GPic == null)
+            {
+                return;
+            }
+            if (checkBox3.Checked)
+            {
+                BG = System.Convert.ToDouble(richTextBox3.Text);
+            }
+            bm = (System.Drawing.Bitmap)GPic;
+            s = 0;
+            for (int xi = System.Math.Min(RX0last, RX1last); xi < System.Math.Max(RX0last, RX1last); xi++)
+            {
+                for (int yi = System.Math.Min(RY0last, RY1last); yi < System.Math.Max(RY0last, RY1last); yi++)
+                {
+                    col = (xi - X0last) * GPic.Width / Wlast;
+                    row = (yi - Y0last) * GPic.Height / Hlast;
+                    if (xi >= X0last && yi >= Y0last && col < GPic.Width && row < GPic.Height)
+                    {
+                        if (CB4_b || !nUD)
+                        {
+                            c = bm.GetPixel(col, row);
+                            s = s + 255 - (c.R + c.G + c.B) / 3 - BG;
+                        }
+                        else
+                        {
+                            s = s + MASTER_ARRAY[(row * GEL_w + col) * 4] - BG;
+                        }
+                    }
+                }
+            }
+            s = sgn * s;
+            richTextBox1.Text = richTextBox1.Text + System.Convert.ToString(s) + "\n";
+            integrals = integrals + s;
+            Narr[Narr_i] = s;
+            Narr_i = Narr_i + 1;
+            LB = LB + 1;
+            richTextBox4.Text = "";
+            for (int i = 0; i < Narr_i; i++)
+            {
+                richTextBox4.Text = richTextBox4.Text + System.Convert.ToString(System.Math.Round(100 * Narr[i] / integrals, 2)) + "%\n";
+            }
         }
         private void button4_KeyDown(System.Object sender, System.Windows.Forms.KeyEventArgs e)
         {
@@ -678,6 +837,68 @@ namespace Image_Analysis
             }
             System.GC.Collect();
         }
+        /// <summary>
+        /// Draws tabPage1 as LOD does, with brt added to each colour channel (0 leaves the picture
+        /// as it is), then the current rectangle, the ruler's line through the cursor and, while
+        /// CB9 is set in rectangle mode with the button up and no ruler, lines through the cursor.
+        /// With no picture open it draws the empty page.
+        /// </summary>
+        private void refresh()
+        {
+            System.Drawing.Graphics g;
+            System.Drawing.BufferedGraphics _GS;
+            System.Drawing.Imaging.ImageAttributes ia;
+            System.Drawing.Point p;
+            float b;
+            g = tabPage1.CreateGraphics();
+            _GS = System.Drawing.BufferedGraphicsManager.Current.Allocate(g, tabPage1.DisplayRectangle);
+            _GS.Graphics.FillRectangle(System.Drawing.Brushes.Beige, 0, 0, tabPage1.Size.Width, tabPage1.Size.Height);
+            if (GPic != null)
+            {
+                b = System.Convert.ToSingle(brt / 255);
+                ia = new System.Drawing.Imaging.ImageAttributes();
+                ia.SetColorMatrix(new System.Drawing.Imaging.ColorMatrix(new float[][] {
+                    new float[] { 1, 0, 0, 0, 0 }, new float[] { 0, 1, 0, 0, 0 }, new float[] { 0, 0, 1, 0, 0 },
+                    new float[] { 0, 0, 0, 1, 0 }, new float[] { b, b, b, 0, 1 } }));
+                _GS.Graphics.DrawImage(GPic, new System.Drawing.Rectangle(X0, Y0, Wlast, Hlast), 0, 0, GPic.Width, GPic.Height, System.Drawing.GraphicsUnit.Pixel, ia);
+            }
+            _GS.Graphics.DrawRectangle(System.Drawing.Pens.Red, System.Math.Min(RX0, RX1), System.Math.Min(RY0, RY1), System.Math.Abs(RX1 - RX0), System.Math.Abs(RY1 - RY0));
+            p = tabPage1.PointToClient(System.Windows.Forms.Cursor.Position);
+            if (ruler)
+            {
+                _GS.Graphics.DrawLine(System.Drawing.Pens.Blue, 0, p.Y, tabPage1.Size.Width, p.Y);
+            }
+            if (CB9 && mouse == 0 && state == x[24] + x[48] + x[11] + x[0] + "" && ! (ruler))
+            {
+                _GS.Graphics.DrawLine(System.Drawing.Pens.Gray, 0, p.Y, tabPage1.Size.Width, p.Y);
+                _GS.Graphics.DrawLine(System.Drawing.Pens.Gray, p.X, 0, p.X, tabPage1.Size.Height);
+            }
+            _GS.Render(g);
+            _GS.Dispose();
+            g.Dispose();
+        }
+        /// <summary>
+        /// Back to natural size, centred as LOD centres, and committed to X0last and Y0last.
+        /// </summary>
+        private void size_reftresh()
+        {
+            if (GPic == null)
+            {
+                return;
+            }
+            Wlast = GPic.Width;
+            Hlast = GPic.Height;
+            if (tabPage1.Size.Width > GPic.Width)
+            {
+                X0 = (tabPage1.Size.Width - GPic.Width) / 2;
+            }
+            if (tabPage1.Size.Height > GPic.Height)
+            {
+                Y0 = (tabPage1.Size.Height - GPic.Height) / 2;
+            }
+            X0last = X0;
+            Y0last = Y0;
+        }
         private void timer2_Tick(System.Object sender, System.EventArgs e)
         {
             fade = fade + 20;
@@ -769,7 +990,50 @@ namespace Image_Analysis
             FLP();
         }
         /// <summary>
-        /// Rotates GPic by the angle in toolStripTextBox1, in degrees as GDI+ expects. Non-numeric
+        /// A quarter turn of GPic, with Wlast and Hlast swapped. rotates counts the turns modulo 4.
+        /// </summary>
+        private void ROT()
+        {
+            int w;
+            if (GPic == null)
+            {
+                return;
+            }
+            GPic.RotateFlip(System.Drawing.RotateFlipType.Rotate90FlipNone);
+            w = Wlast;
+            Wlast = Hlast;
+            Hlast = w;
+            rotates = (rotates + 1) % 4;
+            refresh();
+        }
+        /// <summary>
+        /// Mirrors GPic left to right. flips counts the flips modulo 2.
+        /// </summary>
+        private void FLP()
+        {
+            if (GPic == null)
+            {
+                return;
+            }
+            GPic.RotateFlip(System.Drawing.RotateFlipType.RotateNoneFlipX);
+            flips = (flips + 1) % 2;
+            refresh();
+        }
+        /// <summary>
+        /// Turns the picture by the angle typed in toolStripTextBox1 and redraws it.
+        /// </summary>
+        private void Super()
+        {
+            if (GPic == null)
+            {
+                return;
+            }
+            rIMG();
+            refresh();
+        }
+        /// <summary>
+        /// Rotates GPic about its centre, once moved to the origin, by the angle in
+        /// toolStripTextBox1, in degrees as GDI+ expects. Non-numeric
         /// text throws FormatException. The result keeps the Wlast × Hlast size, so parts rotated
         /// outside that area are lost and uncovered areas show the beige fill.
         /// </summary>
@@ -786,7 +1050,7 @@ namespace Image_Analysis
             BG0 = null;
             mx = new System.Drawing.Drawing2D.Matrix();
             mx.Translate(-X0last, -Y0last);
-            p = new System.Drawing.Point((int)(X0last + 0.5 * Wlast), (int)(Y0last + 0.5 * Hlast));
+            p = new System.Drawing.Point((int)(0.5 * Wlast), (int)(0.5 * Hlast));
             po = p;
             mx.RotateAt(System.Convert.ToSingle(toolStripTextBox1.Text), po, System.Drawing.Drawing2D.MatrixOrder.Append);
             im = new System.Drawing.Bitmap(Wlast, Hlast);
@@ -817,6 +1081,7 @@ namespace Image_Analysis
             {
                 label34.Text = x[7] + x[10] + x[66] + x[40] + x[34] + x[1] + x[0] + x[48] + "";
             }
+            refresh();
         }
         private void label34_Click(System.Object sender, System.EventArgs e)
         {
