@@ -1015,7 +1015,10 @@ namespace Image_Analysis
             {
                 return;
             }
-            GPic.RotateFlip(System.Drawing.RotateFlipType.RotateNoneFlipX);
+            // A turn with a flip and a quarter turn make the mirror: libgdiplus leaves a picture
+            // that has been drawn as it is under a flip alone.
+            GPic.RotateFlip(System.Drawing.RotateFlipType.Rotate90FlipX);
+            GPic.RotateFlip(System.Drawing.RotateFlipType.Rotate90FlipNone);
             flips = (flips + 1) % 2;
             refresh();
         }
