@@ -417,6 +417,7 @@ namespace Image_Analysis {
             // components
             //
             this.openFileDialog1.FileOk += new System.ComponentModel.CancelEventHandler(this.openFileDialog1_FileOk);
+            this.printDocument1.OriginAtMargins = true;
             this.printDocument1.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.printDocument1_PrintPage);
             this.printPreviewDialog1.Document = this.printDocument1;
             this.printPreviewDialog1.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.printPreviewDialog1_FormClosed_1);
