@@ -142,7 +142,7 @@ namespace Image_Analysis {
             //
             this.splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer1.Size = new System.Drawing.Size(1000, 676);
-            this.splitContainer1.SplitterDistance = 270;
+            this.splitContainer1.SplitterDistance = 290;
             this.splitContainer1.Panel1.Controls.Add(this.panel1);
             this.splitContainer1.Panel1.Controls.Add(this.label33);
             this.splitContainer1.Panel2.Controls.Add(this.tabControl1);
