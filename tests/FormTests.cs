@@ -64,6 +64,8 @@ namespace Image_Analysis.Tests {
                 // Half way between the bands in log position lies the geometric mean of the sizes.
                 d.Mouse("tabPage1_MouseMove", 50, 200);
                 Assert.Equal("316.2", d.Get<Label>("label38").Text);
+                Assert.Equal(Color.Blue.ToArgb(), d.Screen(20, 200).ToArgb());
+                Assert.NotEmpty(Driver.MessageOf(() => d.Raise("button18_Click_2")));
                 d.Raise("button9_Click");
                 Assert.Equal("0", d.Get<Label>("label42").Text);
                 Assert.Equal(0, d.Get<int>("BANDS_"));
@@ -103,10 +105,16 @@ namespace Image_Analysis.Tests {
         [Fact]
         public void BrightnessAndTheSliderResets() {
             using (Driver d = new Driver()) {
+                d.Open(Driver.Png(100, 60, 100));
                 TrackBar bright = d.Get<TrackBar>("trackBar2");
                 bright.Value = 40;
                 d.Raise("trackBar2_Scroll_1");
-                Assert.Equal(40.0, d.Get<double>("brt"));
+                d.Raise("tabControl1_SelectedIndexChanged");
+                Assert.Equal(140, d.Screen(d.Get<int>("X0last") + 50, d.Get<int>("Y0last") + 30).R);
+                bright.Value = -40;
+                d.Raise("trackBar2_Scroll_1");
+                d.Raise("tabControl1_SelectedIndexChanged");
+                Assert.Equal(60, d.Screen(d.Get<int>("X0last") + 50, d.Get<int>("Y0last") + 30).R);
                 d.Raise("pictureBox2_Click");
                 Assert.Equal(0, bright.Value);
                 foreach (string reset in new[] { "pictureBox3_Click", "label1_Click", "label2_Click_1" }) {
@@ -116,6 +124,14 @@ namespace Image_Analysis.Tests {
                     Assert.Equal(100, d.Get<TrackBar>("trackBar3").Value);
                     Assert.Equal(15, d.Get<TrackBar>("trackBar4").Value);
                 }
+            }
+        }
+
+        [Fact]
+        public void ExitClosesTheWindow() {
+            using (Driver d = new Driver()) {
+                d.Raise("exitToolStripMenuItem_Click");
+                Assert.True(d.F.IsDisposed);
             }
         }
 

@@ -46,6 +46,7 @@ namespace Image_Analysis.Tests {
                     Assert.True(d.Get<NumericUpDown>("numericUpDown3").Enabled);
                     Assert.True(d.Get<CheckBox>("checkBox5").Checked);
                     Assert.StartsWith(d.Get<string>("TSP"), d.Get<ToolStripMenuItem>("sToolStripMenuItem").Text);
+                    Assert.Equal(d.Get<string>("TSP"), Driver.MessageOf(() => d.Raise("img_size_Click")));
                 }
                 Assert.NotEqual("", d.Get<ToolStripMenuItem>("sToolStripMenuItem").Text);
                 Driver.Pump(1500);
@@ -113,6 +114,11 @@ namespace Image_Analysis.Tests {
                 d.Drag(10, 20, 110, 70);
                 Assert.Equal(new[] { 10, 20, 110, 70 }, new[] { d.Get<int>("RX0last"), d.Get<int>("RY0last"), d.Get<int>("RX1last"), d.Get<int>("RY1last") });
                 Assert.Equal(Color.Red.ToArgb(), d.Screen(60, 20).ToArgb());
+                // Cross lines follow the cursor while the button is up.
+                d.Get<CheckBox>("checkBox9").Checked = true;
+                d.Mouse("tabPage1_MouseMove", 200, 150);
+                Assert.Equal(Color.Gray.ToArgb(), d.Screen(5, 150).ToArgb());
+                Assert.Equal(Color.Gray.ToArgb(), d.Screen(200, 5).ToArgb());
             }
         }
 
