@@ -298,9 +298,6 @@ namespace Image_Analysis {
             this.trackBar1.TickFrequency = 10;
             this.trackBar1.Value = 50;
             this.trackBar1.Scroll += new System.EventHandler(this.trackBar1_Scroll);
-            // Mono raises ValueChanged before Scroll, so the zoom reads the value here, before
-            // trackBar1_ValueChanged springs it back to 50.
-            this.trackBar1.ValueChanged += new System.EventHandler(this.trackBar1_Scroll);
             this.trackBar1.ValueChanged += new System.EventHandler(this.trackBar1_ValueChanged);
             this.trackBar2.Location = new System.Drawing.Point(5, 420);
             this.trackBar2.Size = new System.Drawing.Size(200, 45);

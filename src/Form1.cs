@@ -991,6 +991,7 @@ namespace Image_Analysis
         }
         /// <summary>
         /// A quarter turn of GPic, with Wlast and Hlast swapped. rotates counts the turns modulo 4.
+        /// On a 16-bit picture the raw values in MASTER_ARRAY turn with it, and GEL_w and GEL_h swap.
         /// </summary>
         private void ROT()
         {
@@ -1000,6 +1001,13 @@ namespace Image_Analysis
                 return;
             }
             GPic.RotateFlip(System.Drawing.RotateFlipType.Rotate90FlipNone);
+            if (nUD)
+            {
+                MoveRaw((xi, yi) => xi * GEL_h + GEL_h - 1 - yi);
+                w = GEL_w;
+                GEL_w = GEL_h;
+                GEL_h = w;
+            }
             w = Wlast;
             Wlast = Hlast;
             Hlast = w;
@@ -1007,7 +1015,9 @@ namespace Image_Analysis
             refresh();
         }
         /// <summary>
-        /// Mirrors GPic left to right. flips counts the flips modulo 2.
+        /// Mirrors GPic left to right. flips counts the flips modulo 2, and the quarter turns made
+        /// before a flip count the other way after it, so that NUD_VC, undoing flips first, brings
+        /// back the file's order. On a 16-bit picture the raw values in MASTER_ARRAY are mirrored too.
         /// </summary>
         private void FLP()
         {
@@ -1019,8 +1029,30 @@ namespace Image_Analysis
             // that has been drawn as it is under a flip alone.
             GPic.RotateFlip(System.Drawing.RotateFlipType.Rotate90FlipX);
             GPic.RotateFlip(System.Drawing.RotateFlipType.Rotate90FlipNone);
+            if (nUD)
+            {
+                MoveRaw((xi, yi) => yi * GEL_w + GEL_w - 1 - xi);
+            }
             flips = (flips + 1) % 2;
+            rotates = (4 - rotates) % 4;
             refresh();
+        }
+        /// <summary>
+        /// Moves the raw value of each pixel (x, y) of MASTER_ARRAY to pixel place(x, y) of a new
+        /// array, four slots a pixel as before.
+        /// </summary>
+        private void MoveRaw(System.Func<int, int, int> place)
+        {
+            double[] moved;
+            moved = new double[MASTER_ARRAY.Length];
+            for (int xi = 0; xi < GEL_w; xi++)
+            {
+                for (int yi = 0; yi < GEL_h; yi++)
+                {
+                    moved[place(xi, yi) * 4] = MASTER_ARRAY[(yi * GEL_w + xi) * 4];
+                }
+            }
+            MASTER_ARRAY = moved;
         }
         /// <summary>
         /// Turns the picture by the angle typed in toolStripTextBox1 and redraws it.

@@ -50,6 +50,10 @@ namespace Image_Analysis.Tests {
             Mouse("tabPage1_MouseMove", x1, y1);
             Mouse("tabPage1_MouseUp", x1, y1);
         }
+        /// <summary>Presses key on control c, through the control's own key handling.</summary>
+        public static void Key(Control c, Keys key) {
+            typeof(Control).GetMethod("OnKeyDown", All).Invoke(c, new object[] { new KeyEventArgs(key) });
+        }
         /// <summary>Drops the file onto the picture's page.</summary>
         public void Open(string file) {
             DataObject d = new DataObject(DataFormats.FileDrop, new[] { file });

@@ -9,7 +9,7 @@ namespace Image_Analysis.Tests {
     /// </summary>
     public class PictureTests {
         /// <summary>Values of a 4 x 3 TIFF: its maximum 4000 at (1, 0), 1000 everywhere else.</summary>
-        static ushort[] Values() {
+        internal static ushort[] Values() {
             ushort[] v = new ushort[12];
             for (int i = 0; i < v.Length; i++) {
                 v[i] = (ushort)(i == 1 ? 4000 : 1000);
@@ -64,14 +64,15 @@ namespace Image_Analysis.Tests {
         public void FactorAndLinearSquaredSwitchRescaleUnturned() {
             using (Driver d = new Driver()) {
                 d.Open(Driver.Tiff(4, 3, Values(), false));
-                d.Raise("rotate90ToolStripMenuItem_Click");
                 d.Raise("flipToolStripMenuItem_Click");
+                d.Raise("rotate90ToolStripMenuItem_Click");
                 NumericUpDown factor = d.Get<NumericUpDown>("numericUpDown3");
                 factor.Value = 2;
                 Assert.Equal(0, d.Get<int>("rotates"));
                 Assert.Equal(0, d.Get<int>("flips"));
                 Assert.Equal(new Size(4, 3), d.Get<Image>("GPic").Size);
                 Assert.Equal(127, ((Bitmap)d.Get<Image>("GPic")).GetPixel(3, 2).R);
+                Assert.Equal(0, ((Bitmap)d.Get<Image>("GPic")).GetPixel(1, 0).R);
                 d.Raise("button16_Click_2");
                 Assert.True(d.Get<CheckBox>("checkBox5").Checked);
                 Assert.Equal(2, factor.Value);
@@ -86,7 +87,7 @@ namespace Image_Analysis.Tests {
             using (Driver d = new Driver()) {
                 d.Open(Driver.Png(100, 60, 100));
                 d.Drag(300, 300, 250, 280);
-                d.Get<TrackBar>("trackBar1").Value = 75;
+                Driver.Key(d.Get<TrackBar>("trackBar1"), Keys.PageDown);
                 d.Raise("pictureBox1_Click");
                 Assert.Equal(100, d.Get<int>("Wlast"));
                 Assert.Equal(60, d.Get<int>("Hlast"));
@@ -139,16 +140,17 @@ namespace Image_Analysis.Tests {
                 d.Open(Driver.Png(100, 60, 100));
                 int cx = d.Get<int>("X0last") + 50;
                 TrackBar zoom = d.Get<TrackBar>("trackBar1");
-                zoom.Value = 75;
+                // One step of the slider's own keys: Scroll at 55, then back to 50.
+                Driver.Key(zoom, Keys.PageDown);
                 Assert.Equal(50, zoom.Value);
-                Assert.Equal(150, d.Get<int>("Wlast"));
-                Assert.Equal(90, d.Get<int>("Hlast"));
-                Assert.Equal(cx, d.Get<int>("X0last") + 75);
+                Assert.Equal(110, d.Get<int>("Wlast"));
+                Assert.Equal(66, d.Get<int>("Hlast"));
+                Assert.Equal(cx, d.Get<int>("X0last") + 55);
                 d.Mouse("tabPage1_MouseWheel", 100, 100, MouseButtons.None, -120);
-                Assert.Equal(120, d.Get<int>("Wlast"));
+                Assert.Equal(88, d.Get<int>("Wlast"));
                 d.Mouse("tabPage1_MouseWheel", 100, 100, MouseButtons.None, 120);
-                Assert.Equal(144, d.Get<int>("Wlast"));
-                Assert.Equal(cx, d.Get<int>("X0last") + 72);
+                Assert.Equal(106, d.Get<int>("Wlast"));
+                Assert.Equal(cx, d.Get<int>("X0last") + 53);
             }
         }
 

@@ -50,11 +50,7 @@ namespace Image_Analysis.Tests {
         [Fact]
         public void PixelSourceOfA16BitPicture() {
             using (Driver d = new Driver()) {
-                ushort[] v = new ushort[12];
-                for (int i = 0; i < v.Length; i++) {
-                    v[i] = (ushort)(i == 1 ? 4000 : 1000);
-                }
-                d.Open(Driver.Tiff(4, 3, v, true));
+                d.Open(Driver.Tiff(4, 3, PictureTests.Values(), true));
                 // Raw values first: the file's own numbers.
                 Assert.Equal("15000", Quantify(d, 0, 0, 4, 3));
                 d.Get<CheckBox>("checkBox4").Checked = true;
@@ -65,6 +61,21 @@ namespace Image_Analysis.Tests {
                 Assert.Equal("959", Quantify(d, 0, 0, 4, 3));
                 d.Raise("button7_Click_1");
                 Assert.Equal("15000", Quantify(d, 0, 0, 4, 3));
+            }
+        }
+
+        [Fact]
+        public void RawValuesTurnAndFlipWithThePicture() {
+            using (Driver d = new Driver()) {
+                d.Open(Driver.Tiff(4, 3, PictureTests.Values(), true));
+                // A quarter turn clockwise takes the mark from (1, 0) of 4 x 3 to (2, 1) of 3 x 4.
+                d.Raise("rotate90ToolStripMenuItem_Click");
+                Assert.Equal("15000", Quantify(d, 0, 0, 3, 4));
+                Assert.Equal("4000", Quantify(d, 2, 1, 1, 1));
+                // The flip takes it on to (0, 1).
+                d.Raise("flipToolStripMenuItem_Click");
+                Assert.Equal("15000", Quantify(d, 0, 0, 3, 4));
+                Assert.Equal("4000", Quantify(d, 0, 1, 1, 1));
             }
         }
 
