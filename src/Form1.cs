@@ -404,12 +404,16 @@ namespace Image_Analysis
         }
         /// <summary>
         /// Scales the picture by trr / 50 about its centre (50 leaves it as it is), commits its
-        /// place and redraws.
+        /// place and redraws. A step that would shrink it below one pixel leaves it as it is.
         /// </summary>
         private void zoom_new()
         {
             int cx;
             int cy;
+            if (System.Convert.ToInt32(Wlast * trr / 50) < 1 || System.Convert.ToInt32(Hlast * trr / 50) < 1)
+            {
+                return;
+            }
             cx = X0last + Wlast / 2;
             cy = Y0last + Hlast / 2;
             Wlast = System.Convert.ToInt32(Wlast * trr / 50);
@@ -1070,7 +1074,9 @@ namespace Image_Analysis
         /// Rotates GPic about its centre, once moved to the origin, by the angle in
         /// toolStripTextBox1, in degrees as GDI+ expects. Non-numeric
         /// text throws FormatException. The result keeps the Wlast × Hlast size, so parts rotated
-        /// outside that area are lost and uncovered areas show the beige fill.
+        /// outside that area are lost and uncovered areas show the beige fill. On a 16-bit picture
+        /// MASTER_ARRAY becomes the raw values as shown after the turn, 0 under the fill, GEL_w and
+        /// GEL_h its size, and no flips or turns are left for NUD_VC to undo.
         /// </summary>
         private void rIMG()
         {
@@ -1081,6 +1087,10 @@ namespace Image_Analysis
             System.Drawing.Bitmap im;
             System.Drawing.PointF po;
             System.Drawing.Graphics bm;
+            double[] raw;
+            System.Drawing.PointF[] pts;
+            int col;
+            int row;
             GC = null;
             BG0 = null;
             mx = new System.Drawing.Drawing2D.Matrix();
@@ -1097,6 +1107,36 @@ namespace Image_Analysis
             BG0.Graphics.DrawImage(GPic, X0last, Y0last, Wlast, Hlast);
             BG0.Render(bm);
             GPic = im;
+            if (nUD)
+            {
+                mx.Invert();
+                raw = new double[Wlast * Hlast * 4];
+                pts = new System.Drawing.PointF[Wlast];
+                for (int yi = 0; yi < Hlast; yi++)
+                {
+                    for (int xi = 0; xi < Wlast; xi++)
+                    {
+                        pts[xi] = new System.Drawing.PointF(xi + 0.5f, yi + 0.5f);
+                    }
+                    mx.TransformPoints(pts);
+                    for (int xi = 0; xi < Wlast; xi++)
+                    {
+                        col = (int)System.Math.Floor((pts[xi].X - X0last) * GEL_w / Wlast);
+                        row = (int)System.Math.Floor((pts[xi].Y - Y0last) * GEL_h / Hlast);
+                        if (col >= 0 && row >= 0 && col < GEL_w && row < GEL_h)
+                        {
+                            raw[(yi * Wlast + xi) * 4] = MASTER_ARRAY[(row * GEL_w + col) * 4];
+                        }
+                    }
+                }
+                MASTER_ARRAY = raw;
+                GEL_w = Wlast;
+                GEL_h = Hlast;
+                sz = GEL_w * GEL_h * 4;
+                GEL_bits = new byte[(int)sz];
+                flips = 0;
+                rotates = 0;
+            }
         }
         private void button14_Click_1(System.Object sender, System.EventArgs e)
         {

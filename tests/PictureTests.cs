@@ -151,6 +151,9 @@ namespace Image_Analysis.Tests {
                 d.Mouse("tabPage1_MouseWheel", 100, 100, MouseButtons.None, 120);
                 Assert.Equal(106, d.Get<int>("Wlast"));
                 Assert.Equal(cx, d.Get<int>("X0last") + 53);
+                // The slider's left end (0) would shrink the picture to nothing.
+                Driver.Key(zoom, Keys.Home);
+                Assert.Equal(106, d.Get<int>("Wlast"));
             }
         }
 

@@ -80,6 +80,23 @@ namespace Image_Analysis.Tests {
         }
 
         [Fact]
+        public void RawValuesTurnByAnAngleWithTheZoomedPicture() {
+            using (Driver d = new Driver()) {
+                ushort[] v = new ushort[16];
+                for (int i = 0; i < v.Length; i++) {
+                    v[i] = (ushort)(i == 0 ? 4000 : 1000);
+                }
+                d.Open(Driver.Tiff(4, 4, v, true));
+                Driver.Key(d.Get<TrackBar>("trackBar1"), Keys.End);
+                d.Get<ToolStripTextBox>("toolStripTextBox1").Text = "180";
+                d.Raise("expcheckToolStripMenuItem_Click");
+                // Shown 8 x 8, each raw value stands under four points; the mark is now bottom right.
+                Assert.Equal("76000", Quantify(d, 0, 0, 8, 8));
+                Assert.Equal("16000", Quantify(d, 6, 6, 2, 2));
+            }
+        }
+
+        [Fact]
         public void ClearingAndNoPicture() {
             using (Driver d = new Driver()) {
                 d.Raise("button4_Click");
