@@ -410,14 +410,18 @@ namespace Image_Analysis
         {
             int cx;
             int cy;
-            if (System.Convert.ToInt32(Wlast * trr / 50) < 1 || System.Convert.ToInt32(Hlast * trr / 50) < 1)
+            int w;
+            int h;
+            w = System.Convert.ToInt32(Wlast * trr / 50);
+            h = System.Convert.ToInt32(Hlast * trr / 50);
+            if (w < 1 || h < 1)
             {
                 return;
             }
             cx = X0last + Wlast / 2;
             cy = Y0last + Hlast / 2;
-            Wlast = System.Convert.ToInt32(Wlast * trr / 50);
-            Hlast = System.Convert.ToInt32(Hlast * trr / 50);
+            Wlast = w;
+            Hlast = h;
             X0 = cx - Wlast / 2;
             Y0 = cy - Hlast / 2;
             X0last = X0;
