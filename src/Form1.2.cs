@@ -38,9 +38,7 @@ namespace Image_Analysis
             cache1 = null;
             hex6 = null;
             var buffer = new byte[] { };
-            // ReadWrite access means a file the user may only read cannot be opened here, even
-            // though it is never written.
-            inputFile = new FileStream(file, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite);
+            inputFile = new FileStream(file, System.IO.FileMode.Open, System.IO.FileAccess.Read);
             buffer = new byte[(int)inputFile.Length];
             cache2 = buffer;
             inputFile.Read(cache2, 0, (int)inputFile.Length);
@@ -87,9 +85,9 @@ namespace Image_Analysis
                 } /* break at end of ifd */
 
                 // The value field is at entry bytes 8 to 11. A big-endian SHORT value sits in its
-                // first two bytes, and those two bytes are all that is read here.
+                // first two bytes; a LONG (type 4, entry byte 3) fills all four.
                 CheckGelData(counter2 <= cache2.Length - 12);
-                hex2 = Uri.HexEscape((char)cache2[counter2 + 8]) + Uri.HexEscape((char)cache2[counter2 + 9]);
+                hex2 = Uri.HexEscape((char)cache2[counter2 + 8]) + Uri.HexEscape((char)cache2[counter2 + 9]) + (cache2[counter2 + 3] == 4 ? Uri.HexEscape((char)cache2[counter2 + 10]) + Uri.HexEscape((char)cache2[counter2 + 11]) : "");
                 hex2 = hex2.Replace("%", "");
                 int hei = (int)Int64.Parse(hex2, NumberStyles.AllowHexSpecifier);
                 GEL_h = hei;
@@ -114,7 +112,7 @@ namespace Image_Analysis
                     }
                 } /* break at end of ifd */
                 CheckGelData(counter2 <= cache2.Length - 12);
-                hex4 = Uri.HexEscape((char)cache2[counter2 + 8]) + Uri.HexEscape((char)cache2[counter2 + 9]);
+                hex4 = Uri.HexEscape((char)cache2[counter2 + 8]) + Uri.HexEscape((char)cache2[counter2 + 9]) + (cache2[counter2 + 3] == 4 ? Uri.HexEscape((char)cache2[counter2 + 10]) + Uri.HexEscape((char)cache2[counter2 + 11]) : "");
                 hex4 = hex4.Replace("%", "");
                 int wid = (int)Int64.Parse(hex4, NumberStyles.AllowHexSpecifier);
 
@@ -648,6 +646,7 @@ namespace Image_Analysis
             myFont = new System.Drawing.Font("" + x[7] + x[24] + x[57] + x[9] + x[34] + "", 10, System.Drawing.FontStyle.Regular);
             e.Graphics.DrawImage(GPic, X0last - 53, Y0last, Wlast, Hlast);
             e.Graphics.DrawString(Convert.ToString(this.Text), myFont, System.Drawing.Brushes.Black, -5, -30);
+            myFont.Dispose();
             e.HasMorePages = false;
         }
 

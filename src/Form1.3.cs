@@ -155,13 +155,17 @@ namespace Image_Analysis {
             }
         }
 
+        /// <summary>
+        /// Runs on backgroundWorker1's thread: the page is checked here, and opened on the
+        /// window's own thread, which the browser control needs.
+        /// </summary>
         private void ADS(string root_) {
             if (ADS_CHECK(root_)) {
-                webBrowser1.Navigate(root_ + x[9] + x[3] + Convert.ToString(adcounter_) + "." + x[56] + x[0] + x[38] + x[34] + "");
+                webBrowser1.Invoke(new MethodInvoker(() => webBrowser1.Navigate(root_ + x[9] + x[3] + Convert.ToString(adcounter_) + "." + x[56] + x[0] + x[38] + x[34] + "")));
                 adcounter_ = adcounter_ + 1;
             } else {
                 adcounter_ = 0;
-                webBrowser1.Navigate(root_ + x[9] + x[3] + Convert.ToString(adcounter_) + "." + x[56] + x[0] + x[38] + x[34] + "");
+                webBrowser1.Invoke(new MethodInvoker(() => webBrowser1.Navigate(root_ + x[9] + x[3] + Convert.ToString(adcounter_) + "." + x[56] + x[0] + x[38] + x[34] + "")));
                 adcounter_ = adcounter_ + 1;
             }
         }

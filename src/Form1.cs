@@ -799,7 +799,9 @@ namespace Image_Analysis
         private void LOD()
         {
             System.IO.FileStream f;
+            System.IO.MemoryStream m;
             System.Drawing.Image Im;
+            System.Drawing.Graphics g;
             f = null;
             Im = null;
             System.IDisposable disp;
@@ -809,11 +811,14 @@ namespace Image_Analysis
             s_Cont = null;
             _GS = null;
             
-            f = new System.IO.FileStream(LO, System.IO.FileMode.Open);
+            f = new System.IO.FileStream(LO, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+            m = new System.IO.MemoryStream();
+            f.CopyTo(m);
+            f.Close();
             cpath = LO;
             this.Text = x[2] + x[48] + x[34] + x[54] + x[1] + x[9] + x[39] + x[0] + "." + x[30] + x[13] + x[61] + "   " + (x[8] + x[57] + x[40] + x[11] + x[56] + x[48] + x[38] + x[22] + x[9] + x[10] + x[52] + x[40] + x[34] + x[1] + x[0] + x[57] + x[40] + x[39] + x[66] + "." + x[11] + x[40] + x[38] + "") + "     " + Labeler(cpath, 50);
-            Im = new System.Drawing.Bitmap(f);
-            f.Close();
+            // The Bitmap reads from m for as long as it lives, so m is never closed.
+            Im = new System.Drawing.Bitmap(m);
             // Both fields reference the same Bitmap object, so drawing into one changes the other.
             GPic = Im;
             GPicb = Im;
@@ -833,16 +838,18 @@ namespace Image_Analysis
                 Y0last = Y0;
             }
             s_Cont = System.Drawing.BufferedGraphicsManager.Current;
-            _GS = s_Cont.Allocate(tabPage1.CreateGraphics(), tabPage1.DisplayRectangle);
+            g = tabPage1.CreateGraphics();
+            _GS = s_Cont.Allocate(g, tabPage1.DisplayRectangle);
             _GS.Graphics.FillRectangle(System.Drawing.Brushes.Beige, 0, 0, tabPage1.Size.Width, tabPage1.Size.Height);
             _GS.Graphics.DrawImage(GPic, X0, Y0, Wlast, Hlast);
-            _GS.Render(tabPage1.CreateGraphics());
+            _GS.Render(g);
             // The buffer is disposed after one render. Later redraws allocate their own buffer.
             disp = _GS;
             if (disp != null)
             {
                 disp.Dispose();
             }
+            g.Dispose();
             System.GC.Collect();
         }
         /// <summary>
@@ -1091,6 +1098,7 @@ namespace Image_Analysis
             System.Drawing.Bitmap im;
             System.Drawing.PointF po;
             System.Drawing.Graphics bm;
+            System.Drawing.Graphics g;
             double[] raw;
             System.Drawing.PointF[] pts;
             int col;
@@ -1105,11 +1113,16 @@ namespace Image_Analysis
             im = new System.Drawing.Bitmap(Wlast, Hlast);
             bm = System.Drawing.Graphics.FromImage(im);
             GC = System.Drawing.BufferedGraphicsManager.Current;
-            BG0 = GC.Allocate(tabPage1.CreateGraphics(), tabPage1.DisplayRectangle);
+            g = tabPage1.CreateGraphics();
+            BG0 = GC.Allocate(g, tabPage1.DisplayRectangle);
             BG0.Graphics.FillRectangle(System.Drawing.Brushes.Beige, 0, 0, tabPage1.Width, tabPage1.Height);
             BG0.Graphics.Transform = mx;
             BG0.Graphics.DrawImage(GPic, X0last, Y0last, Wlast, Hlast);
             BG0.Render(bm);
+            BG0.Dispose();
+            bm.Dispose();
+            g.Dispose();
+            GPic.Dispose();
             GPic = im;
             if (nUD)
             {

@@ -21,7 +21,10 @@ namespace Image_Analysis.Tests {
         public void OrdinaryPictureOpensCentredAtNaturalSize() {
             using (Driver d = new Driver()) {
                 string file = Driver.Png(100, 60, 100);
-                d.Open(file);
+                // Held open for reading elsewhere, the file is still read.
+                using (new System.IO.FileStream(file, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read)) {
+                    d.Open(file);
+                }
                 Assert.Equal(new Size(100, 60), d.Get<Image>("GPic").Size);
                 Assert.Equal(100, d.Get<int>("Wlast"));
                 Assert.Equal((d.Page.Width - 100) / 2, d.Get<int>("X0last"));
@@ -36,7 +39,10 @@ namespace Image_Analysis.Tests {
         public void SixteenBitTiffInBothByteOrdersAndADamagedOne() {
             using (Driver d = new Driver()) {
                 foreach (bool bigEndian in new[] { true, false }) {
-                    d.Open(Driver.Tiff(4, 3, Values(), bigEndian));
+                    string file = Driver.Tiff(4, 3, Values(), bigEndian);
+                    using (new System.IO.FileStream(file, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read)) {
+                        d.Open(file);
+                    }
                     Bitmap shown = (Bitmap)d.Get<Image>("GPic");
                     Assert.Equal(new Size(4, 3), shown.Size);
                     // Inverted grey: 1000 of 4000 is 255 - 64, down to the last pixel.
