@@ -1,7 +1,7 @@
 namespace Image_Analysis {
     partial class Form1 {
         /// <summary>
-        /// The form's components; htj disposes them.
+        /// The form's components; DisposeComponents disposes them.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 

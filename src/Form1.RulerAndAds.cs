@@ -14,7 +14,7 @@ namespace Image_Analysis {
         /// Placeholder, not the program's own table: 72 distinct characters that spell nothing,
         /// so that every x[i] read has a character and the three mode strings differ.
         /// </summary>
-        private string x_st62626rw = "0123456789ABCD-_~!*()+EFG,;HIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz";
+        private string x_table = "0123456789ABCD-_~!*()+EFG,;HIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz";
         private string[] x = new string[72];
         private string state, advice, ADurl_, TSP, LO, cpath;
         private Image GPic, GPicb;
@@ -42,12 +42,12 @@ namespace Image_Analysis {
             InitializeComponent();
         }
         private void Form1_Load(object sender, EventArgs e) {
-            xxx82362762();
+            FillX();
         }
         /// <summary>
         /// Disposes the components container, the part a designer file's Dispose usually holds.
         /// </summary>
-        private void htj() {
+        private void DisposeComponents() {
             if (components != null) {
                 components.Dispose();
             }
@@ -263,9 +263,9 @@ namespace Image_Analysis {
         protected override void Dispose(bool e) {
             if (e) {
                 try {
-                    htj();
+                    DisposeComponents();
                 } finally {
-                    // The try/finally makes sure base disposal still runs if htj throws.
+                    // The try/finally makes sure base disposal still runs if DisposeComponents throws.
                     base.Dispose(true);
                 }
             } else {

@@ -3,22 +3,24 @@ namespace Image_Analysis
     public partial class Form1 : System.Windows.Forms.Form
     {
         /// <summary>
-        /// Splits x_st62626rw into one-character strings, so x[i] holds the character at position
-        /// i. x must have at least as many slots as the string has characters. This must run before
-        /// anything that reads x, which includes yxx, every mode comparison and several labels.
+        /// Splits x_table into one-character strings, so x[i] holds the character at position i.
+        /// x must have at least as many slots as the string has characters. This must run before
+        /// anything that reads x, which includes SetStartValues, every mode comparison and several
+        /// labels.
         /// </summary>
-        private void xxx82362762()
+        private void FillX()
         {
             int ir1 = 0;
-            while (ir1 < x_st62626rw.Length)
+            while (ir1 < x_table.Length)
             {
-                x[ir1] = x_st62626rw.Substring(ir1, 1);
+                x[ir1] = x_table.Substring(ir1, 1);
                 ir1++;
             }
-            // yxx reads entries of x, so it can only run after the loop above has filled them.
-            yxx();
+            // SetStartValues reads entries of x, so it can only run after the loop above has filled
+            // them.
+            SetStartValues();
         }
-        private void yxx()
+        private void SetStartValues()
         {
             double[] arr;
             double[] arr1 = null;
