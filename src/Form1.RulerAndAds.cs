@@ -27,7 +27,7 @@ namespace Image_Analysis {
         private byte[] GEL_bits;
         private double[] MASTER_ARRAY;
         private int GEL_w, GEL_h;
-        private bool tiff16 = true, NUD3_b = true, CB4_b = true, refresh_b = true;
+        private bool linear = true, NUD3_b = true, CB4_b = true, refresh_b = true;
         private bool JustOpened, nUD, FlipRotateBool, ruler, CB4_b_prev, CB9, forbid4, lock__;
         /// <summary>checkBox1 negates it, so it starts at 1.</summary>
         private int sgn = 1;

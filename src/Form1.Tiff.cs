@@ -281,7 +281,7 @@ namespace Image_Analysis
         /// </summary>
         private void REFILL_16_8()
         {
-            if (tiff16 == true)
+            if (linear == true)
             {
                 // checkBox5 is ticked only on the first pass after JustOpened, and only while
                 // NUD3_b is set. NUD_VC clears NUD3_b, so its re-renders leave both checkBox5 and
@@ -517,7 +517,7 @@ namespace Image_Analysis
 
         private void button16_Click(System.Object sender, System.EventArgs e)
         {
-            size_reftresh();
+            size_refresh();
             refresh();
         }
 
@@ -541,7 +541,7 @@ namespace Image_Analysis
 
         private void button16_Click_1(System.Object sender, System.EventArgs e)
         {
-            size_reftresh();
+            size_refresh();
             refresh();
         }
 
@@ -594,14 +594,14 @@ namespace Image_Analysis
         {
             if (numericUpDown3.Enabled == true)
             {
-                if (tiff16 == true)
+                if (linear == true)
                 {
-                    tiff16 = false;
+                    linear = false;
                     this.checkBox5.Checked = true;
                 }
                 else
                 {
-                    tiff16 = true;
+                    linear = true;
                     this.checkBox5.Checked = false;
                 }
 

@@ -113,7 +113,7 @@ namespace Image_Analysis
                 nUD = true;
                 numericUpDown3.Enabled = true;
                 REDRAW();
-                size_reftresh();
+                size_refresh();
                 refresh();
             }
             else
@@ -897,7 +897,7 @@ namespace Image_Analysis
         /// <summary>
         /// Back to natural size, centred as LOD centres, and committed to X0last and Y0last.
         /// </summary>
-        private void size_reftresh()
+        private void size_refresh()
         {
             if (GPic == null)
             {
@@ -985,7 +985,7 @@ namespace Image_Analysis
         /// </summary>
         private void pictureBox1_Click(System.Object sender, System.EventArgs e)
         {
-            size_reftresh();
+            size_refresh();
             refresh();
             if (BANDS_ > 0)
             {
@@ -1074,7 +1074,7 @@ namespace Image_Analysis
         /// <summary>
         /// Turns the picture by the angle typed in toolStripTextBox1 and redraws it.
         /// </summary>
-        private void Super()
+        private void TurnByAngle()
         {
             if (GPic == null)
             {
@@ -1201,7 +1201,7 @@ namespace Image_Analysis
         }
         private void expcheckToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
         {
-            Super();
+            TurnByAngle();
         }
         private void tabPage3_Click(System.Object sender, System.EventArgs e)
         {
