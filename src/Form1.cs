@@ -22,9 +22,6 @@ namespace Image_Analysis
         }
         private void SetStartValues()
         {
-            double[] arr;
-            double[] arr1 = null;
-            arr = null;
             // Starts in the same mode that button2 selects through b2__. The drag handlers compare
             // against this exact concatenation, so the two expressions must stay identical.
             state = x[38] + x[40] + x[67] + x[48] + "";
@@ -32,10 +29,8 @@ namespace Image_Analysis
             ADurl_ = x[56] + x[0] + x[0] + x[28] + "://" + x[10] + x[57] + x[40] + x[11] + x[56] + x[48] + x[38] + x[34] + x[9] + x[10] + x[66] + x[40] + x[34] + x[1] + x[0] + x[57] + x[40] + x[39] + x[66] + "." + x[11] + x[40] + x[38] + "/" + x[7] + x[4] + x[52] + "/" + x[2] + x[48] + x[34] + x[54] + x[1] + x[9] + x[39] + x[0] + x[30] + x[13] + x[61] + "/";
             // Calibration storage is fixed at 10000 slots. BANDS_ indexes it without a bounds
             // check, so at most 10000 calibration points fit.
-            arr1 = new double[10000];
-            BANDS_Y = arr1;
-            arr = new double[10000];
-            BANDS_MW = arr;
+            BANDS_Y = new double[10000];
+            BANDS_MW = new double[10000];
         }
         /// <summary>
         /// Closes the form whenever a debugger is attached. Close does not stop the calling
@@ -130,30 +125,25 @@ namespace Image_Analysis
         }
         private void Band_Y(int Y_)
         {
-            System.Drawing.Color c;
-            System.Drawing.Color c1;
             // Stores log10 of the client Y of the click. For example, Y = 100 stores 2. A Y of 0
             // gives negative infinity.
-            BANDS_Y[BANDS_] = System.Math.Log(System.Convert.ToDouble(Y_), 10);
+            BANDS_Y[BANDS_] = System.Math.Log(Y_, 10);
             BANDS_ = BANDS_ + 1;
             label42.Text = BANDS_.ToString();
             // The counter turns green once two points exist, the fewest that define a line for
             // GET_b0_b1.
             if (BANDS_ > 1)
             {
-                c = System.Drawing.Color.Green;
-                label42.ForeColor = c;
+                label42.ForeColor = System.Drawing.Color.Green;
             }
             else
             {
-                c1 = System.Drawing.Color.Red;
-                label42.ForeColor = c1;
+                label42.ForeColor = System.Drawing.Color.Red;
             }
         }
         private void tabPage1_MouseMove(System.Object sender, System.Windows.Forms.MouseEventArgs e)
         {
             System.Drawing.Point p1;
-            System.Drawing.Point p;
             // Dragging only happens while mouse is 1, which lasts from MouseDown until MouseUp.
             // The current mode string chooses between moving the image, drawing a rectangle and
             // moving the rectangle.
@@ -173,16 +163,10 @@ namespace Image_Analysis
                     }
             if (ruler)
             {
-                System.Drawing.Point p2;
-                p1 = new System.Drawing.Point(0, 0);
-                p2 = System.Windows.Forms.Cursor.Position;
-                p = new System.Drawing.Point(System.Windows.Forms.Cursor.Position.X, p2.Y);
-                p1 = tabPage1.PointToClient(p);
-                System.Drawing.Point _p1;
+                p1 = tabPage1.PointToClient(System.Windows.Forms.Cursor.Position);
                 // Keeps the ruler label 10 px to the right of the cursor so it does not sit under
                 // the pointer.
-                _p1 = new System.Drawing.Point(p1.X + 10, p1.Y);
-                label38.Location = _p1;
+                label38.Location = new System.Drawing.Point(p1.X + 10, p1.Y);
                 refresh();
                 // A molecular weight can only be read off once at least two calibration pairs
                 // exist.
@@ -237,14 +221,10 @@ namespace Image_Analysis
         }
         private void tabPage1_MouseDown(System.Object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            decimal n;
-            System.Drawing.Point p;
             System.Drawing.Point p1;
-            p1 = new System.Drawing.Point(0, 0);
             // The cursor's screen position is converted to tabPage1 client coordinates, so the
             // result does not depend on which control raised the event.
-            p = new System.Drawing.Point(System.Windows.Forms.Cursor.Position.X, System.Windows.Forms.Cursor.Position.Y);
-            p1 = tabPage1.PointToClient(p);
+            p1 = tabPage1.PointToClient(System.Windows.Forms.Cursor.Position);
             Mouse_Down_X_i = p1.X;
             Mouse_Down_Y_i = p1.Y;
             mouse = 1;
@@ -277,11 +257,10 @@ namespace Image_Analysis
                     Band_Y(p1.Y);
                     if (BANDS_ > 0)
                     {
-                        n = numericUpDown4.Value;
                         // The weight is whatever numericUpDown4 holds at the moment of the click,
                         // so it has to be set before the click. For example, 1000 stores 3. A
                         // value of 0 gives negative infinity.
-                        BANDS_MW[BANDS_ - 1] = System.Math.Log(System.Convert.ToDouble(n), 10);
+                        BANDS_MW[BANDS_ - 1] = System.Math.Log(System.Convert.ToDouble(numericUpDown4.Value), 10);
                     }
                     if (BANDS_ > 1)
                     {
@@ -332,9 +311,7 @@ namespace Image_Analysis
         }
         private void tabPage1_DragEnter(System.Object sender, System.Windows.Forms.DragEventArgs e)
         {
-            bool f;
-            f = true;
-            if (e.Data.GetDataPresent(System.Windows.Forms.DataFormats.FileDrop, false) == f)
+            if (e.Data.GetDataPresent(System.Windows.Forms.DataFormats.FileDrop, false))
             {
                 e.Effect = System.Windows.Forms.DragDropEffects.All;
             }
@@ -362,15 +339,9 @@ namespace Image_Analysis
         /// </summary>
         private void b2__()
         {
-            System.Drawing.Color c;
-            System.Drawing.Color c1;
-            System.Drawing.Color c2;
-            c = System.Drawing.Color.Red;
-            button2.ForeColor = c;
-            c1 = System.Drawing.Color.Black;
-            button1.ForeColor = c1;
-            c2 = System.Drawing.Color.Black;
-            button3.ForeColor = c2;
+            button2.ForeColor = System.Drawing.Color.Red;
+            button1.ForeColor = System.Drawing.Color.Black;
+            button3.ForeColor = System.Drawing.Color.Black;
             tabPage1.Cursor = System.Windows.Forms.Cursors.NoMove2D;
             state = x[38] + x[40] + x[67] + x[48] + "";
         }
@@ -383,15 +354,9 @@ namespace Image_Analysis
         /// </summary>
         private void b1__()
         {
-            System.Drawing.Color c;
-            System.Drawing.Color c1;
-            System.Drawing.Color c2;
-            c = System.Drawing.Color.Red;
-            button1.ForeColor = c;
-            c1 = System.Drawing.Color.Black;
-            button2.ForeColor = c1;
-            c2 = System.Drawing.Color.Black;
-            button3.ForeColor = c2;
+            button1.ForeColor = System.Drawing.Color.Red;
+            button2.ForeColor = System.Drawing.Color.Black;
+            button3.ForeColor = System.Drawing.Color.Black;
             tabPage1.Cursor = System.Windows.Forms.Cursors.Arrow;
             state = x[24] + x[48] + x[11] + x[0] + "";
         }
@@ -449,15 +414,9 @@ namespace Image_Analysis
         /// </summary>
         private void b3__()
         {
-            System.Drawing.Color c;
-            System.Drawing.Color c1;
-            System.Drawing.Color c2;
-            c = System.Drawing.Color.Red;
-            button3.ForeColor = c;
-            c1 = System.Drawing.Color.Black;
-            button2.ForeColor = c1;
-            c2 = System.Drawing.Color.Black;
-            button1.ForeColor = c2;
+            button3.ForeColor = System.Drawing.Color.Red;
+            button2.ForeColor = System.Drawing.Color.Black;
+            button1.ForeColor = System.Drawing.Color.Black;
             tabPage1.Cursor = System.Windows.Forms.Cursors.SizeAll;
             state = x[24] + x[38] + x[40] + x[67] + x[48] + "";
         }
@@ -595,9 +554,7 @@ namespace Image_Analysis
         /// </summary>
         private void checkBox3_CheckedChanged(System.Object sender, System.EventArgs e)
         {
-            bool f;
-            f = true;
-            if (checkBox3.Checked == f)
+            if (checkBox3.Checked)
             {
                 checkBox2.Checked = false;
                 richTextBox3.BackColor = System.Drawing.Color.FromKnownColor(System.Drawing.KnownColor.Window);
@@ -610,9 +567,7 @@ namespace Image_Analysis
         }
         private void checkBox2_CheckedChanged(System.Object sender, System.EventArgs e)
         {
-            bool f;
-            f = true;
-            if (checkBox2.Checked == f)
+            if (checkBox2.Checked)
             {
                 checkBox3.Checked = false;
                 richTextBox3.BackColor = System.Drawing.Color.FromArgb(210, 230, 240);
@@ -658,8 +613,7 @@ namespace Image_Analysis
         }
         private void tabPage1_DragDrop(System.Object sender, System.Windows.Forms.DragEventArgs e)
         {
-            string[] s = null;
-            s = e.Data.GetData(System.Windows.Forms.DataFormats.FileDrop) as string[];
+            string[] s = e.Data.GetData(System.Windows.Forms.DataFormats.FileDrop) as string[];
             // Only the first dropped file is opened. DragEnter accepts file drops only.
             FO_common(s[0]);
         }
@@ -696,27 +650,11 @@ namespace Image_Analysis
         /// </summary>
         private void numericUpDown1_ValueChanged(System.Object sender, System.EventArgs e)
         {
-            decimal n;
-            decimal m;
-            decimal lm;
-            int num_k;
-            num_k = 100;
-            lm = numericUpDown2.Value;
-            m = numericUpDown1.Value;
-            n = num_k - m - lm;
-            label7.Text = System.Convert.ToString(n);
+            label7.Text = System.Convert.ToString(100 - numericUpDown1.Value - numericUpDown2.Value);
         }
         private void numericUpDown2_ValueChanged(System.Object sender, System.EventArgs e)
         {
-            decimal n;
-            decimal m;
-            decimal lm;
-            int num_k;
-            num_k = 100;
-            lm = numericUpDown2.Value;
-            m = numericUpDown1.Value;
-            n = num_k - m - lm;
-            label7.Text = System.Convert.ToString(n);
+            label7.Text = System.Convert.ToString(100 - numericUpDown1.Value - numericUpDown2.Value);
         }
         /// <summary>
         /// checkBox4 and checkBox5 are mutually exclusive. If both end up cleared, checkBox4 is
@@ -724,9 +662,7 @@ namespace Image_Analysis
         /// </summary>
         private void checkBox4_CheckedChanged_1(System.Object sender, System.EventArgs e)
         {
-            bool f;
-            f = true;
-            if (checkBox4.Checked == f)
+            if (checkBox4.Checked)
             {
                 checkBox5.Checked = false;
                 label18.Text = x[34] + x[57] + x[39] + x[48] + x[9] + x[24] + " " + x[28] + x[57] + "x" + x[48] + x[34] + x[66] + "";
@@ -736,7 +672,7 @@ namespace Image_Analysis
                 checkBox4.Checked = true;
                 label18.Text = "*." + x[2] + x[13] + x[22] + " " + x[28] + x[57] + "x" + x[48] + x[34] + x[66] + "";
             }
-            if (checkBox4.Checked == f)
+            if (checkBox4.Checked)
             {
                 CB4_b = true;
             }
@@ -747,9 +683,7 @@ namespace Image_Analysis
         }
         private void checkBox5_CheckedChanged_1(System.Object sender, System.EventArgs e)
         {
-            bool f;
-            f = true;
-            if (checkBox5.Checked == f)
+            if (checkBox5.Checked)
             {
                 checkBox4.Checked = false;
                 label18.Text = "*." + x[2] + x[13] + x[22] + " " + x[28] + x[57] + "x" + x[48] + x[34] + x[66] + "";
@@ -782,7 +716,6 @@ namespace Image_Analysis
         private static string Labeler(string s, int i)
         {
             string s1;
-            string Labeler;
             if (s.Length < i)
             {
                 s1 = s;
@@ -791,8 +724,7 @@ namespace Image_Analysis
             {
                 s1 = "..." + s.Substring(s.Length - i, i);
             }
-            Labeler = s1;
-            return Labeler;
+            return s1;
         }
         /// <summary>
         /// Loads the file named by LO, shows it at natural size and records its size in Wlast and
@@ -802,17 +734,8 @@ namespace Image_Analysis
         {
             System.IO.FileStream f;
             System.IO.MemoryStream m;
-            System.Drawing.Image Im;
             System.Drawing.Graphics g;
-            f = null;
-            Im = null;
-            System.IDisposable disp;
-            System.Drawing.BufferedGraphicsContext s_Cont;
             System.Drawing.BufferedGraphics _GS;
-            disp = null;
-            s_Cont = null;
-            _GS = null;
-            
             f = new System.IO.FileStream(LO, System.IO.FileMode.Open, System.IO.FileAccess.Read);
             m = new System.IO.MemoryStream();
             f.CopyTo(m);
@@ -820,10 +743,9 @@ namespace Image_Analysis
             cpath = LO;
             this.Text = x[2] + x[48] + x[34] + x[54] + x[1] + x[9] + x[39] + x[0] + "." + x[30] + x[13] + x[61] + "   " + (x[8] + x[57] + x[40] + x[11] + x[56] + x[48] + x[38] + x[22] + x[9] + x[10] + x[52] + x[40] + x[34] + x[1] + x[0] + x[57] + x[40] + x[39] + x[66] + "." + x[11] + x[40] + x[38] + "") + "     " + Labeler(cpath, 50);
             // The Bitmap reads from m for as long as it lives, so m is never closed.
-            Im = new System.Drawing.Bitmap(m);
+            GPic = new System.Drawing.Bitmap(m);
             // Both fields reference the same Bitmap object, so drawing into one changes the other.
-            GPic = Im;
-            GPicb = Im;
+            GPicb = GPic;
             Wlast = GPic.Width;
             Hlast = GPic.Height;
             // Centres the image only along an axis where the tab page is larger than the image.
@@ -839,18 +761,13 @@ namespace Image_Analysis
                 Y0 = (tabPage1.Size.Height - GPic.Height) / 2;
                 Y0last = Y0;
             }
-            s_Cont = System.Drawing.BufferedGraphicsManager.Current;
             g = tabPage1.CreateGraphics();
-            _GS = s_Cont.Allocate(g, tabPage1.DisplayRectangle);
+            _GS = System.Drawing.BufferedGraphicsManager.Current.Allocate(g, tabPage1.DisplayRectangle);
             _GS.Graphics.FillRectangle(System.Drawing.Brushes.Beige, 0, 0, tabPage1.Size.Width, tabPage1.Size.Height);
             _GS.Graphics.DrawImage(GPic, X0, Y0, Wlast, Hlast);
             _GS.Render(g);
             // The buffer is disposed after one render. Later redraws allocate their own buffer.
-            disp = _GS;
-            if (disp != null)
-            {
-                disp.Dispose();
-            }
+            _GS.Dispose();
             g.Dispose();
             System.GC.Collect();
         }
@@ -1093,30 +1010,24 @@ namespace Image_Analysis
         /// </summary>
         private void rIMG()
         {
-            System.Drawing.BufferedGraphicsContext GC;
             System.Drawing.BufferedGraphics BG0;
             System.Drawing.Point p;
             System.Drawing.Drawing2D.Matrix mx;
             System.Drawing.Bitmap im;
-            System.Drawing.PointF po;
             System.Drawing.Graphics bm;
             System.Drawing.Graphics g;
             double[] raw;
             System.Drawing.PointF[] pts;
             int col;
             int row;
-            GC = null;
-            BG0 = null;
             mx = new System.Drawing.Drawing2D.Matrix();
             mx.Translate(-X0last, -Y0last);
             p = new System.Drawing.Point((int)(0.5 * Wlast), (int)(0.5 * Hlast));
-            po = p;
-            mx.RotateAt(System.Convert.ToSingle(toolStripTextBox1.Text), po, System.Drawing.Drawing2D.MatrixOrder.Append);
+            mx.RotateAt(System.Convert.ToSingle(toolStripTextBox1.Text), p, System.Drawing.Drawing2D.MatrixOrder.Append);
             im = new System.Drawing.Bitmap(Wlast, Hlast);
             bm = System.Drawing.Graphics.FromImage(im);
-            GC = System.Drawing.BufferedGraphicsManager.Current;
             g = tabPage1.CreateGraphics();
-            BG0 = GC.Allocate(g, tabPage1.DisplayRectangle);
+            BG0 = System.Drawing.BufferedGraphicsManager.Current.Allocate(g, tabPage1.DisplayRectangle);
             BG0.Graphics.FillRectangle(System.Drawing.Brushes.Beige, 0, 0, tabPage1.Width, tabPage1.Height);
             BG0.Graphics.Transform = mx;
             BG0.Graphics.DrawImage(GPic, X0last, Y0last, Wlast, Hlast);
@@ -1165,9 +1076,7 @@ namespace Image_Analysis
         }
         private void checkBox6_CheckedChanged(System.Object sender, System.EventArgs e)
         {
-            bool f;
-            f = true;
-            if (checkBox6.Checked == f)
+            if (checkBox6.Checked)
             {
                 label34.Text = x[52] + x[11] + x[24] + x[48] + x[48] + x[39] + "";
             }
@@ -1237,8 +1146,7 @@ namespace Image_Analysis
         }
         private void Form1_DragDrop(System.Object sender, System.Windows.Forms.DragEventArgs e)
         {
-            string[] s = null;
-            s = e.Data.GetData(System.Windows.Forms.DataFormats.FileDrop) as string[];
+            string[] s = e.Data.GetData(System.Windows.Forms.DataFormats.FileDrop) as string[];
             FO_common(s[0]);
         }
         private void Form1_FormClosing(System.Object sender, System.Windows.Forms.FormClosingEventArgs e)
