@@ -75,7 +75,7 @@ namespace Image_Analysis {
         private static string GET_MW(int Y_) {
             double L = 0;
             string final__;
-            double d = Math.Log((double)Y_, 10);
+            double d = Math.Log(Y_, 10);
             // Solves the fitted line for the log size. If b1_ is zero, or Y_ is zero or less, the
             // result is not a finite number.
             L = (d - b0_) / b1_;
@@ -94,9 +94,6 @@ namespace Image_Analysis {
             double Sum_y = 0;
             double Sum_x2 = 0;
             double Sum_xy = 0;
-
-            Sum_y = 0;
-            Sum_xy = 0;
 
             // BANDS_MW already holds log10 of each marker size, so the sums here are taken over
             // log sizes, not raw sizes.

@@ -24,23 +24,12 @@ namespace Image_Analysis
             string hex1 = null;
             string hex2 = null;
             string hex3 = null;
-            double[] cache1 = null;
             string hex4 = null;
             string hex5 = null;
             string hex6 = null;
             FileStream inputFile = null;
-            cache2 = null;
-            hex1 = null;
-            hex3 = null;
-            hex2 = null;
-            hex5 = null;
-            hex4 = null;
-            cache1 = null;
-            hex6 = null;
-            var buffer = new byte[] { };
             inputFile = new FileStream(file, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            buffer = new byte[(int)inputFile.Length];
-            cache2 = buffer;
+            cache2 = new byte[(int)inputFile.Length];
             inputFile.Read(cache2, 0, (int)inputFile.Length);
             inputFile.Close();
             // The header needs 8 bytes: two byte-order bytes, two more bytes, and a four-byte
@@ -124,11 +113,9 @@ namespace Image_Analysis
                 // and only the first slot of each group is used. An image of 1000 x 800 gives
                 // 3,200,000 slots.
                 sz = (GEL_w * GEL_h) * 4;
-                cache1 = new double[(int)sz];
-                MASTER_ARRAY = cache1;
+                MASTER_ARRAY = new double[(int)sz];
 
                 GEL_bits = new byte[(int)sz];
-                double maxval = 0;
                 // Pixel data is taken as the last w*h*2 bytes of the file, two bytes per pixel.
                 // For 1000 x 800 that is the final 1,600,000 bytes.
                 int int_i2 = cache2.Length - (int)(sz / 2);
@@ -221,12 +208,9 @@ namespace Image_Analysis
                 CheckGelData(wid > 0 && hei > 0 && (long)wid * hei * 4 <= int.MaxValue && (ifd_offset == 8 ? 0L : 8L) + (long)wid * hei * 2 <= cache2.Length);
 
                 sz = GEL_w * GEL_h * 4;
-                cache1 = new double[(int)sz];
-
-                MASTER_ARRAY = cache1;
+                MASTER_ARRAY = new double[(int)sz];
 
                 GEL_bits = new byte[(int)sz];
-                double maxval = 0;
                 // By default the pixels follow the header at offset 8. When the IFD itself is at
                 // offset 8, pixels are instead taken from the end of the file, as in the
                 // big-endian branch.
@@ -295,12 +279,11 @@ namespace Image_Analysis
                     JustOpened = false;
                 }
 
-                double cache2 = NUD3;
                 for (int int_1 = 0; (int_1 < sz); int_1 = int_1 + 4)
                 {
                     // Linear scale. With MAXval 4000, NUD3 2 and value 1000: 1000 * 2 * 255 / 4000
                     // = 127.5, Math.Round gives 128, and the grey is 127.
-                    double cache4 = 255 - Math.Round(MASTER_ARRAY[int_1] * (double)(cache2 * 255 / MAXval));
+                    double cache4 = 255 - Math.Round(MASTER_ARRAY[int_1] * (NUD3 * 255 / MAXval));
                     if ((cache4 < 0.0d))
                     {
                         cache4 = 0.0d;
@@ -315,13 +298,12 @@ namespace Image_Analysis
             else
             {
                 this.checkBox5.Checked = true;
-                double cache2 = NUD3;
                 for (int int_1 = 0; (int_1 < sz); int_1 = int_1 + 4)
                 {
 
                     // Squared scale. With MAXval 4000, NUD3 1 and value 2000: 0.25 * 255 = 63.75,
                     // rounded to 64, and the grey is 191.
-                    double cache4 = 255d - Math.Round((MASTER_ARRAY[int_1] * MASTER_ARRAY[int_1]) * ((cache2 * 255) / (MAXval * MAXval)));
+                    double cache4 = 255d - Math.Round((MASTER_ARRAY[int_1] * MASTER_ARRAY[int_1]) * ((NUD3 * 255) / (MAXval * MAXval)));
                    
                     if ((cache4 < 0.0d))
                     {
@@ -621,12 +603,10 @@ namespace Image_Analysis
                     FlipRotateBool = false;
 
                 }
-                decimal td;
                 // nd1 was captured before the change. Restoring it fires ValueChanged again
                 // whenever it differs from 1, re-rendering with the user's factor. A value outside
                 // the control's Minimum..Maximum range would throw here.
-                td = Convert.ToDecimal(nd1);
-                numericUpDown3.Value = td;
+                numericUpDown3.Value = Convert.ToDecimal(nd1);
             }
             refresh();
         }
@@ -642,10 +622,9 @@ namespace Image_Analysis
         /// </summary>
         private void printDocument1_PrintPage(System.Object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
-            System.Drawing.Font myFont = default(System.Drawing.Font);
-            myFont = new System.Drawing.Font("" + x[7] + x[24] + x[57] + x[9] + x[34] + "", 10, System.Drawing.FontStyle.Regular);
+            System.Drawing.Font myFont = new System.Drawing.Font("" + x[7] + x[24] + x[57] + x[9] + x[34] + "", 10, System.Drawing.FontStyle.Regular);
             e.Graphics.DrawImage(GPic, X0last - 53, Y0last, Wlast, Hlast);
-            e.Graphics.DrawString(Convert.ToString(this.Text), myFont, System.Drawing.Brushes.Black, -5, -30);
+            e.Graphics.DrawString(this.Text, myFont, System.Drawing.Brushes.Black, -5, -30);
             myFont.Dispose();
             e.HasMorePages = false;
         }
