@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Image_Analysis.Tests {
     /// <summary>
-    /// The jobs whose code the first commit already held: start, modes, ruler, collection, panels.
+    /// Starting, the modes, the size ruler, the result collection and the panels.
     /// </summary>
     public class FormTests {
         [Fact]
