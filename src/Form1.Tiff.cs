@@ -35,7 +35,6 @@ namespace Image_Analysis
             // The header needs 8 bytes: two byte-order bytes, two more bytes, and a four-byte
             // offset to the first IFD.
             CheckGelData(cache2.Length >= 8);
-            MAXval = 0;
             // A big-endian TIFF starts with "MM" (0x4D, 0x4D), whose sum is 154. Every other file
             // is read as little-endian.
             if ((cache2[0] + cache2[1]) == 154)
@@ -79,7 +78,6 @@ namespace Image_Analysis
                 hex2 = Uri.HexEscape((char)cache2[counter2 + 8]) + Uri.HexEscape((char)cache2[counter2 + 9]) + (cache2[counter2 + 3] == 4 ? Uri.HexEscape((char)cache2[counter2 + 10]) + Uri.HexEscape((char)cache2[counter2 + 11]) : "");
                 hex2 = hex2.Replace("%", "");
                 int hei = (int)Int64.Parse(hex2, NumberStyles.AllowHexSpecifier);
-                GEL_h = hei;
 
                 // The width scan restarts from the first entry, so the order of tags 256 and 257
                 // in the IFD does not matter.
@@ -105,10 +103,13 @@ namespace Image_Analysis
                 hex4 = hex4.Replace("%", "");
                 int wid = (int)Int64.Parse(hex4, NumberStyles.AllowHexSpecifier);
 
-                GEL_w = wid;
                 // The long arithmetic keeps the products from overflowing int. w*h*4 must fit an
                 // array length, and the w*h*2 bytes of pixel data must fit inside the file.
                 CheckGelData(wid > 0 && hei > 0 && (long)wid * hei * 4 <= int.MaxValue && (long)wid * hei * 2 <= cache2.Length);
+                // Only a file that passed every check replaces the kept picture's size and maximum.
+                GEL_h = hei;
+                GEL_w = wid;
+                MAXval = 0;
                 // There are four slots per pixel, matching the four bytes per pixel in GEL_bits,
                 // and only the first slot of each group is used. An image of 1000 x 800 gives
                 // 3,200,000 slots.
@@ -178,7 +179,6 @@ namespace Image_Analysis
                 hex3 = Uri.HexEscape((char)cache2[counter2 + 11]) + Uri.HexEscape((char)cache2[counter2 + 10]) + Uri.HexEscape((char)cache2[counter2 + 9]) + Uri.HexEscape((char)cache2[counter2 + 8]);
                 hex3 = hex3.Replace("%", "");
                 int hei = (int)Int64.Parse(hex3, NumberStyles.AllowHexSpecifier);
-                GEL_h = hei;
 
                 counter2 = ifd_offset + 2;
                 c2 = 0;
@@ -202,10 +202,12 @@ namespace Image_Analysis
                 hex2 = Uri.HexEscape((char)cache2[counter2 + 11]) + Uri.HexEscape((char)cache2[counter2 + 10]) + Uri.HexEscape((char)cache2[counter2 + 9]) + Uri.HexEscape((char)cache2[counter2 + 8]);
                 hex2 = hex2.Replace("%", "");
                 int wid = (int)Int64.Parse(hex2, NumberStyles.AllowHexSpecifier);
-                GEL_w = wid;
                 // When the IFD is not at offset 8, pixel data starts right after the 8-byte
                 // header, so those 8 bytes are added to the size check.
                 CheckGelData(wid > 0 && hei > 0 && (long)wid * hei * 4 <= int.MaxValue && (ifd_offset == 8 ? 0L : 8L) + (long)wid * hei * 2 <= cache2.Length);
+                GEL_h = hei;
+                GEL_w = wid;
+                MAXval = 0;
 
                 sz = GEL_w * GEL_h * 4;
                 MASTER_ARRAY = new double[(int)sz];

@@ -63,6 +63,12 @@ namespace Image_Analysis.Tests {
                 System.IO.File.WriteAllBytes(bad, new byte[] { 73, 73, 42, 0, 255, 255, 0, 0, 1, 2 });
                 Assert.Equal("The TIFF file is damaged or not supported.", Driver.MessageOf(() => d.Open(bad)));
                 Assert.Same(before, d.Get<Image>("GPic"));
+                // Cut short: its IFD says 400 x 300 and it holds no pixels. The kept picture keeps its values.
+                string cut = Driver.Tiff(400, 300, new ushort[0], false);
+                Assert.Equal("The TIFF file is damaged or not supported.", Driver.MessageOf(() => d.Open(cut)));
+                d.Get<NumericUpDown>("numericUpDown3").UpButton();
+                Assert.Equal(127, ((Bitmap)d.Get<Image>("GPic")).GetPixel(3, 2).R);
+                Assert.Equal("15000", QuantifyTests.Quantify(d, 0, 0, 4, 3));
             }
         }
 

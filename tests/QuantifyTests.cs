@@ -7,7 +7,7 @@ namespace Image_Analysis.Tests {
     /// </summary>
     public class QuantifyTests {
         /// <summary>Draws a w x h rectangle at x, y of the picture and quantifies it.</summary>
-        static string Quantify(Driver d, int x, int y, int w, int h) {
+        internal static string Quantify(Driver d, int x, int y, int w, int h) {
             int x0 = d.Get<int>("X0last"), y0 = d.Get<int>("Y0last");
             d.Raise("button1_Click");
             d.Drag(x0 + x, y0 + y, x0 + x + w, y0 + y + h);
