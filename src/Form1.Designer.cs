@@ -305,6 +305,7 @@ namespace Image_Analysis {
             this.trackBar2.Maximum = 100;
             this.trackBar2.TickFrequency = 20;
             this.trackBar2.Scroll += new System.EventHandler(this.trackBar2_Scroll_1);
+            this.trackBar2.ValueChanged += new System.EventHandler(this.trackBar2_Scroll_1);
             this.pictureBox2.Location = new System.Drawing.Point(210, 425);
             this.pictureBox2.Size = new System.Drawing.Size(25, 25);
             this.pictureBox2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;

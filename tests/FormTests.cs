@@ -117,6 +117,8 @@ namespace Image_Analysis.Tests {
                 Assert.Equal(60, d.Screen(d.Get<int>("X0last") + 50, d.Get<int>("Y0last") + 30).R);
                 d.Raise("pictureBox2_Click");
                 Assert.Equal(0, bright.Value);
+                d.Raise("tabControl1_SelectedIndexChanged");
+                Assert.Equal(100, d.Screen(d.Get<int>("X0last") + 50, d.Get<int>("Y0last") + 30).R);
                 foreach (string reset in new[] { "pictureBox3_Click", "label1_Click", "label2_Click_1" }) {
                     d.Get<TrackBar>("trackBar3").Value = 3;
                     d.Get<TrackBar>("trackBar4").Value = 4;
